@@ -1,0 +1,7 @@
+/// <summary>
+/// One member of the party kept by PartyManager.
+/// </summary>
+public class Player
+{
+    public string playerName;
+}
