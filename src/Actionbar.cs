@@ -322,7 +322,7 @@ public class Actionbar : MonoBehaviour
             case "Town":
                 if (Managers.Town.GetAllSavedTownNames()[Managers.Player.GetActiveWorld()] != null)
                 {
-                    for (int i = 0; i < Managers.Town.GetAllSavedTownNames()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
+                    for (int i = 0; i < Managers.Town.GetAllSavedTownNames()[Managers.Player.GetActiveWorld()].GetLength(0); i++)
                     {
                         GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
                         // Town names are read with one index per entry, unlike the two-row arrays

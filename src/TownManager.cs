@@ -27,8 +27,8 @@ public class TownManager : MonoBehaviour, IGameManager
     public string[][] savedTownInfo {get; private set;}
 
     /// <summary>
-    /// Fixes the number of world slots at 6. The inner grids and the saved lists stay null until
-    /// CreateTown, a SetAll... call or a save fills them.
+    /// Fixes the number of world slots at 6. The inner grids stay null until CreateTown or a
+    /// SetAll... call fills them; each world's saved lists start empty, as SaveTown needs.
     /// </summary>
     public void Startup()
     {
@@ -43,6 +43,13 @@ public class TownManager : MonoBehaviour, IGameManager
         savedTownTiles = new string[6][][,];
         savedTownNames = new string[6][];
         savedTownInfo = new string[6][];
+        for (int i = 0; i < 6; i++)
+        {
+            savedTownIcons[i] = new string[0][,];
+            savedTownTiles[i] = new string[0][,];
+            savedTownNames[i] = new string[0];
+            savedTownInfo[i] = new string[0];
+        }
         
         Debug.Log("Town manager starting...");   
         status = ManagerStatus.Started;     

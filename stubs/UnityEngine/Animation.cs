@@ -83,6 +83,12 @@ namespace UnityEngine
             pending = stateName;
         }
 
+        /// <summary>The current state's name, for the host to show.</summary>
+        public string stateName
+        {
+            get { return current; }
+        }
+
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
         {
             return new AnimatorStateInfo(current);

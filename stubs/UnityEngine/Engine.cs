@@ -27,6 +27,12 @@ namespace UnityEngine
 
         public static int frameCount { get; private set; }
 
+        /// <summary>
+        /// Exceptions that scripts threw in this scene. As in the engine, each is logged and the
+        /// frame goes on.
+        /// </summary>
+        public static readonly List<Exception> exceptions = new List<Exception>();
+
         /// <summary>Set once Application.Quit has run its course: the host ends the run.</summary>
         public static bool hasQuit { get; private set; }
 
@@ -39,6 +45,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear();
+            exceptions.Clear();
             toDestroy.Clear();
             coroutines.Clear();
             tapped.Clear();
@@ -84,7 +91,7 @@ namespace UnityEngine
                 if (!behaviour.started && behaviour.awoken && behaviour.isActiveAndEnabled)
                 {
                     behaviour.started = true;
-                    behaviour.ReceiveMessage("Start", new object[0]);
+                    Call(behaviour, "Start");
                 }
             }
             foreach (GameObject gameObject in tapped.ToList())
@@ -93,7 +100,7 @@ namespace UnityEngine
                 {
                     foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>().Where(b => b.enabled).ToList())
                     {
-                        behaviour.ReceiveMessage("OnMouseDown", new object[0]);
+                        Call(behaviour, "OnMouseDown");
                     }
                 }
             }
@@ -102,7 +109,7 @@ namespace UnityEngine
             {
                 if (behaviour.started && behaviour.isActiveAndEnabled)
                 {
-                    behaviour.ReceiveMessage("Update", new object[0]);
+                    Call(behaviour, "Update");
                 }
             }
             foreach (CoroutineRun run in coroutines.ToList())
@@ -156,7 +163,26 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour behaviour in Behaviours().Where(b => b.isActiveAndEnabled))
             {
-                behaviour.ReceiveMessage(methodName, args);
+                Call(behaviour, methodName, args);
+            }
+        }
+
+        /// <summary>Logs an exception that a script threw and keeps it in exceptions.</summary>
+        public static void ReportException(Exception exception)
+        {
+            exceptions.Add(exception);
+            Console.WriteLine(exception.GetType().Name + ": " + exception.Message + "\n" + exception.StackTrace);
+        }
+
+        internal static void Call(MonoBehaviour behaviour, string methodName, params object[] args)
+        {
+            try
+            {
+                Call(behaviour, methodName, args);
+            }
+            catch (Exception exception)
+            {
+                ReportException(exception);
             }
         }
 
@@ -180,7 +206,7 @@ namespace UnityEngine
             if (sceneLoaded && component is MonoBehaviour behaviour && component.gameObject.activeInHierarchy)
             {
                 behaviour.awoken = true;
-                behaviour.ReceiveMessage("Awake", new object[0]);
+                Call(behaviour, "Awake");
             }
         }
 
@@ -220,7 +246,7 @@ namespace UnityEngine
                 if (!behaviour.awoken)
                 {
                     behaviour.awoken = true;
-                    behaviour.ReceiveMessage("Awake", new object[0]);
+                    Call(behaviour, "Awake");
                 }
             }
         }
@@ -259,7 +285,7 @@ namespace UnityEngine
                 StopCoroutines(behaviour);
                 if (behaviour.awoken)
                 {
-                    behaviour.ReceiveMessage("OnDestroy", new object[0]);
+                    Call(behaviour, "OnDestroy");
                 }
             }
             gameObject.destroyed = true;
@@ -323,7 +349,17 @@ namespace UnityEngine
 
             public void Step()
             {
-                if (!routine.MoveNext())
+                bool more;
+                try
+                {
+                    more = routine.MoveNext();
+                }
+                catch (Exception exception)
+                {
+                    ReportException(exception);
+                    more = false;
+                }
+                if (!more)
                 {
                     done = true;
                     handle.finished = true;

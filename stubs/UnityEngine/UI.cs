@@ -118,9 +118,27 @@ namespace UnityEngine.UI
         }
     }
 
+    /// <summary>
+    /// Typed text; the Text that shows it (textComponent) follows it, as in the engine.
+    /// </summary>
     public class InputField : Selectable
     {
-        public string text { get; set; } = string.Empty;
+        private string typed = string.Empty;
+
+        public Text textComponent { get; set; }
+
+        public string text
+        {
+            get { return typed; }
+            set
+            {
+                typed = value ?? string.Empty;
+                if (textComponent != null)
+                {
+                    textComponent.text = typed;
+                }
+            }
+        }
     }
 
     public class ScrollRect : Behaviour
