@@ -425,23 +425,21 @@ public class Actionbar : MonoBehaviour
                 switch (Managers.Player.GetActiveGenerator())
                 {
                     case "NPC":
-                        // The display is compared with the saved name in row 0, not the saved text
-                        // in row 1.
-                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedNPCs()[Managers.Player.GetActiveWorld()][0, i]))
+                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedNPCs()[Managers.Player.GetActiveWorld()][1, i]))
                         {
                             dataToSaveDisplay.GetComponent<Text>().text = string.Empty;
                         }
                         Managers.Player.DeleteNPC(i);
                         break;
                     case "Merchant":
-                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedMerchants()[Managers.Player.GetActiveWorld()][0, i]))
+                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedMerchants()[Managers.Player.GetActiveWorld()][1, i]))
                         {
                             dataToSaveDisplay.GetComponent<Text>().text = string.Empty;
                         }
                         Managers.Player.DeleteMerchant(i);
                         break;
                     case "Side Quest":
-                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedQuests()[Managers.Player.GetActiveWorld()][0, i]))
+                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedQuests()[Managers.Player.GetActiveWorld()][1, i]))
                         {
                             dataToSaveDisplay.GetComponent<Text>().text = string.Empty;
                         }
@@ -462,7 +460,7 @@ public class Actionbar : MonoBehaviour
                         Managers.Player.DeleteBounty(i);
                         break;
                     case "Establishment":
-                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedEstablishments()[Managers.Player.GetActiveWorld()][0, i]))
+                        if (dataToSaveDisplay.GetComponent<Text>().text.Equals(Managers.Player.GetAllSavedEstablishments()[Managers.Player.GetActiveWorld()][1, i]))
                         {
                             dataToSaveDisplay.GetComponent<Text>().text = string.Empty;
                         }

@@ -178,7 +178,7 @@ namespace UnityEngine
         {
             try
             {
-                Call(behaviour, methodName, args);
+                behaviour.ReceiveMessage(methodName, args);
             }
             catch (Exception exception)
             {
