@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -10,29 +8,8 @@ using Xunit;
 /// Jobs 1 to 4 of shared/JOBS.md, run as a user runs them: the start's scene, driven through its
 /// command line, each test in a data folder of its own.
 /// </summary>
-public class StartTests : IDisposable
+public class StartTests : SceneTest
 {
-    private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "gm-desk-test-" + Guid.NewGuid().ToString("N"));
-    private readonly List<string> log = new List<string>();
-    private Scene scene;
-    private CommandLine commandLine;
-
-    public StartTests()
-    {
-        Environment.SetEnvironmentVariable(Application.DataPathVariable, dataFolder);
-        Debug.logged += log.Add;
-    }
-
-    public void Dispose()
-    {
-        Debug.logged -= log.Add;
-        Environment.SetEnvironmentVariable(Application.DataPathVariable, null);
-        if (Directory.Exists(dataFolder))
-        {
-            Directory.Delete(dataFolder, true);
-        }
-    }
-
     [Fact]
     public void StartRunsTheManagersAndShowsSavedWorldsOnTheCrates()
     {
@@ -146,49 +123,5 @@ public class StartTests : IDisposable
         Assert.Equal("Stout Halfling", Label("stoutHalflingLabel"));
         Assert.Equal("Hill Dwarf", Label("hillDwarfLabel"));
         Assert.Empty(Engine.exceptions);
-    }
-
-    /// <summary>Starts the game as the start does: the scene, then its first two frames.</summary>
-    private void Start()
-    {
-        scene = Scene.Build();
-        commandLine = new CommandLine(scene);
-        Engine.Frame();
-        Engine.Frame();
-    }
-
-    private void Type(params string[] lines)
-    {
-        foreach (string line in lines)
-        {
-            commandLine.Execute(line);
-        }
-    }
-
-    /// <summary>Taps an empty crate and fills in the new-world form.</summary>
-    private void CreateWorld(string crate, string name, string settingToggle, string pantheonToggle)
-    {
-        Type("tap " + crate, "type worldNameInputField " + name, "toggle " + settingToggle + " on", "toggle " + pantheonToggle + " on",
-             "toggle completeToggle on", "press completeToggle CreateNewWorldComplete");
-    }
-
-    private string State(string name)
-    {
-        return scene.Find(name).GetComponent<Animator>().stateName;
-    }
-
-    private bool Shown(string name)
-    {
-        return scene.Find(name).activeInHierarchy;
-    }
-
-    private string Crate(string name)
-    {
-        return scene.Find(name).GetComponent<TextMesh>().text;
-    }
-
-    private string Label(string name)
-    {
-        return scene.Find(name).GetComponent<Text>().text;
     }
 }
