@@ -29,6 +29,7 @@ public class Actionbar : MonoBehaviour
     public GameObject     bountyDescriptionText;
     public GameObject     bountyTurnInText;
     public GameObject     bountyPicHolder;
+    public GameObject     bountyBoardUI;
     public GameObject     prefabButtonForLoadScreen;
     public GameObject     loadScreenScrollContainer;
     public GameObject     specialDealButton;
@@ -146,9 +147,10 @@ public class Actionbar : MonoBehaviour
                     break;
                 case "Bounty Board":
                     // A bounty is stored as seven comma-joined fields: condition, name,
-                    // wanted-for, description, turn-in, picture type, picture index. A comma typed
-                    // into any text field adds an extra split part, so every later field is read
-                    // from the wrong position on load.
+                    // wanted-for, description, turn-in, picture type, picture index. The texts'
+                    // own commas ("Wanted for A, B, and C") are followed by a space, which the
+                    // load's split skips; a comma with no space after it in a text would shift
+                    // every later field.
                     string tempBountyString = bountyConditionText.GetComponent<Text>().text + "," + bountyNameText.GetComponent<Text>().text + ","
                                             + bountyWantedForText.GetComponent<Text>().text + "," + bountyDescriptionText.GetComponent<Text>().text + ","
                                             + bountyTurnInText.GetComponent<Text>().text + "," + Managers.BountyBoard.GetBountyRefType() + "," + Managers.BountyBoard.GetBountyPicRef();
@@ -386,16 +388,18 @@ public class Actionbar : MonoBehaviour
                         dataToSaveDisplay.GetComponent<Text>().text = Managers.Player.GetAllSavedQuests()[Managers.Player.GetActiveWorld()][1, i];
                         break;
                     case "Bounty Board":
-                        // Expects the seven-field layout written in SaveConfirmationButtonPressed;
-                        // fewer parts throw when indexed, and a non-numeric seventh part makes
-                        // int.Parse throw.
-                        string[] tempBounty = Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()][1, i].Split(',');
+                        // Expects the seven-field layout written in SaveConfirmationButtonPressed,
+                        // split on the commas not followed by a space; fewer parts throw when
+                        // indexed, and a non-numeric seventh part makes int.Parse throw.
+                        string[] tempBounty = System.Text.RegularExpressions.Regex.Split(Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()][1, i], ",(?! )");
                         bountyConditionText.GetComponent<Text>().text = tempBounty[0];
                         bountyNameText.GetComponent<Text>().text = tempBounty[1];
                         bountyWantedForText.GetComponent<Text>().text = tempBounty[2];
                         bountyDescriptionText.GetComponent<Text>().text = tempBounty[3];
                         bountyTurnInText.GetComponent<Text>().text = tempBounty[4];
                         bountyPicHolder.GetComponent<Image>().sprite = Managers.BountyBoard.GetLoadedBountyPic(tempBounty[5], int.Parse(tempBounty[6]));
+                        // The poster is hidden until something is generated; a loaded bounty shows it too.
+                        bountyBoardUI.SetActive(true);
                         break;
                     case "Establishment":
                         dataToSaveDisplay.GetComponent<Text>().text = Managers.Player.GetAllSavedEstablishments()[Managers.Player.GetActiveWorld()][1, i];

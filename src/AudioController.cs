@@ -71,7 +71,8 @@ public class AudioController : MonoBehaviour
     }
 
     /// <summary>
-    /// Crates are numbered 1 to 6; any other number plays nothing and raises no error.
+    /// Crates are numbered 1 to 6 (crate01 to crate06, the world index + 1, as the callers pass
+    /// it); any other number plays nothing and raises no error.
     /// </summary>
     public void PlayCratePaperFlipSound(int crate)
     {

@@ -26,9 +26,9 @@ public class CompleteNewWorld : MonoBehaviour
             //Keep track of which box is used and reserve it
             crateNumber = Managers.Player.GetActiveWorld();
 
-            //Play the paper flip and writing sounds associated with the specific crate
-            audioControllerScript.PlayCratePaperFlipSound(Managers.Player.GetActiveWorld());
-            audioControllerScript.PlayCratePaperWritingSound(Managers.Player.GetActiveWorld());
+            //Play the paper flip and writing sounds associated with the specific crate (numbered 1 to 6)
+            audioControllerScript.PlayCratePaperFlipSound(Managers.Player.GetActiveWorld() + 1);
+            audioControllerScript.PlayCratePaperWritingSound(Managers.Player.GetActiveWorld() + 1);
 
             //save toggle settings with corresponding crate number
             Managers.Player.SetWorld(worldNameInputField.text, crateNumber);

@@ -126,6 +126,16 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
     public bool tempIsFahrenheit { get; private set; }
 
+    /// <summary>
+    /// The custom panel's options, which a "Random" input is rolled from.
+    /// </summary>
+    private string[] seasons = new string[] {"Spring", "Summer", "Fall", "Winter"};
+    private string[] clocks = new string[] {"12 Hour", "24 Hour"};
+    private string[] climates = new string[] {"Cold", "Temperate", "Warm"};
+    private string[] terrains = new string[] {"Forest", "Arctic", "Coastal", "Desert", "Grassland", "Hills", "Mountains", "Swamp", "Underground", "Underwater", "Urban", "Mechanus", "Abyss",
+    "Elemental Plane of Fire", "Elemental Plane of Earth", "Elemental Plane of Air", "Elemental Plane of Water", "Astral", "Feywild", "Hades", "Hell", "Limbo", "Shadowfell"};
+    private string[] tempTypes = new string[] {"Fahrenheit", "Celsius"};
+
     public void Startup()
     {
         Debug.Log("Environment manager starting...");
@@ -135,10 +145,17 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
     /// <summary>
     /// This rolls a complete day and overwrites finalDisplay. Every input is compared by exact,
-    /// case-sensitive string.
+    /// case-sensitive string; "Random" (the random button passes it for all five) rolls one of
+    /// the panel's options first.
     /// </summary>
     public void GenerateEnvironment(string season, string clock, string selectedClimate, string selectedTerrain, string tempType)
     {
+        if (season.Equals("Random")) { season = seasons[Random.Range(0, seasons.Length)]; }
+        if (clock.Equals("Random")) { clock = clocks[Random.Range(0, clocks.Length)]; }
+        if (selectedClimate.Equals("Random")) { selectedClimate = climates[Random.Range(0, climates.Length)]; }
+        if (selectedTerrain.Equals("Random")) { selectedTerrain = terrains[Random.Range(0, terrains.Length)]; }
+        if (tempType.Equals("Random")) { tempType = tempTypes[Random.Range(0, tempTypes.Length)]; }
+
         string locationLabel = "<b>Location:</b> ";
 
         string wildernessEncounters = string.Empty;
@@ -654,7 +671,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
             if (wilderness[i])
             {
 
-                if (clock.Equals("12 Hour Clock"))
+                if (clock.Equals("12 Hour"))
                 {
                     if (i <= 11)
                     {

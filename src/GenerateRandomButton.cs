@@ -75,8 +75,8 @@ public class GenerateRandomButton : MonoBehaviour
     string govenmentCenterText = string.Empty;
     string governmentText = string.Empty;
     /// <summary>
-    /// Set by getGovernment. getDiety later splits it into two words, so every value written here
-    /// must work with that split.
+    /// Set by getGovernment. getDiety later splits it into two words; the one-word "Neutral" is
+    /// read there as "Neutral Neutral".
     /// </summary>
     public string alignmentText { get; private set; }
     /// <summary>
@@ -517,7 +517,8 @@ public class GenerateRandomButton : MonoBehaviour
         Managers.BountyBoard.GenerateBountyBoard(customBountyConditionToggleGroup.GetActive().GetComponentInChildren<Text>().text, seededToggles[UnityEngine.Random.Range(0, seededToggles.Length)].GetComponentInChildren<Text>().text, customBountyGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
 
         // Only the on-screen poster is refreshed here. The share copy keeps whatever was written
-        // by the last random bounty.
+        // by the last random bounty. The poster is hidden until something is generated.
+        bountyBoardUI.SetActive(true);
         Text textDisplayTextComponent = bountyConditionText.GetComponent<Text>();
         textDisplayTextComponent.text = Managers.BountyBoard.GetFinalCondition();
         textDisplayTextComponent = bountyNameText.GetComponent<Text>();
@@ -838,13 +839,13 @@ public class GenerateRandomButton : MonoBehaviour
 
         townSizePublic = townSize;
 
-        // Turns single-word toggle labels into the adjectives that later text uses. Values from
-        // the random roll already match none of these cases and pass through unchanged.
+        // Turns single-word toggle labels into the adjectives that the random roll gives and the
+        // helpers compare (Dwarvish, not Dwarven); rolled values pass through unchanged.
         switch (townIntegration)
         {
             case "Elf": townIntegrationPublic = "Elven"; townIntegration = "Elven"; break;
             case "Human": townIntegrationPublic = "Human"; townIntegration = "Human"; break;
-            case "Dwarf": townIntegrationPublic = "Dwarven"; townIntegration = "Dwarven"; break;
+            case "Dwarf": townIntegrationPublic = "Dwarvish"; townIntegration = "Dwarvish"; break;
             case "Halfling": townIntegrationPublic = "Halfling"; townIntegration = "Halfling"; break;
             case "Gnome": townIntegrationPublic = "Gnomish"; townIntegration = "Gnomish"; break;
             case "Orc": townIntegrationPublic = "Orcish"; townIntegration = "Orcish"; break;
@@ -2390,9 +2391,9 @@ public class GenerateRandomButton : MonoBehaviour
 
             int groupSize = UnityEngine.Random.Range(0, patrolCount) + 1;
 
-            string titleText = "officer that is";
+            string titleText = " officer that ";
             if (groupSize > 1)
-                titleText = " officers that are ";
+                titleText = " officers that ";
             patrolText = " The average patrol consists of " + groupSize + titleText + getPatrolType() + ".";
         }
 
@@ -2419,6 +2420,7 @@ public class GenerateRandomButton : MonoBehaviour
         townText += "\n\n<color=black><b>Population:</b></color>\n\tHuman: " + humanPopCount + "\n\tElven: " + elfPopCount + "\n\tDwarven: " + dwarfPopCount + "\n\tHalfling: " + halflingPopCount + "\n\tGnome: " + gnomePopCount + "\n\tHalf-Elf: " + halfElfPopCount + "\n\tHalf-Orc: " + halfOrcPopCount + "\n\tDragonkin: " + dragonkinPopCount + "\n\tTiefling: " + tieflingPopCount + "\n\tTotal: " + (elfPopCount + humanPopCount + dwarfPopCount + halflingPopCount + gnomePopCount + halfElfPopCount + halfOrcPopCount + dragonkinPopCount + tieflingPopCount);
 
         townInformationDisplay.GetComponentInChildren<Text>().text = townText;
+        Managers.Town.SetTownInfo(townText);
 
         
         Texture2D tempTile = grassIcon;
@@ -2553,6 +2555,7 @@ public class GenerateRandomButton : MonoBehaviour
         // GetTownName may generate a throwaway NPC, so it runs last, after all the town text has
         // been built.
         townTitleDisplay.GetComponent<Text>().text = "The " + townSizePublic + " " + GetTownName();
+        Managers.Town.SetTownName(townTitleDisplay.GetComponent<Text>().text);
         yield return null;
 
         mapDisplay.GetComponent<ScrollRect>().verticalNormalizedPosition = 1;
@@ -4145,12 +4148,13 @@ public class GenerateRandomButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Needs a two-word alignment such as "Lawful Good". Anything else is logged and returns an
-    /// error string instead of a deity.
+    /// Needs a two-word alignment such as "Lawful Good" (true neutral, "Neutral", is taken as
+    /// "Neutral Neutral", as PlayerManager.GetDiety reads it). Anything else is logged and returns
+    /// an error string instead of a deity.
     /// </summary>
     public string getDiety()
     {
-        string[] alignmentArray = alignmentText.Split(' ');
+        string[] alignmentArray = (alignmentText.Equals("Neutral") ? "Neutral Neutral" : alignmentText).Split(' ');
         if (alignmentArray.Length != 2)
         {
             Debug.Log(alignmentText);

@@ -455,7 +455,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// </summary>
     public string GetDiety(string firstAlignment, string secondAlignment)
     {
-        // This text is returned as is when the pantheon matches none of the six cases or the pair
+        // This text is returned as is when the pantheon matches none of the seven cases or the pair
         // is not one of the nine handled. Callers get this text, never null.
         string dietyToReturn = "Diety Error";
 
@@ -1081,7 +1081,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
                     }
                 }
                 break;
-            case "Norse":
+            case "Asgardian":
                 if (firstAlignment.Equals("Lawful") && secondAlignment.Equals("Good"))
                 {
                     if (UnityEngine.Random.Range(0, 2) == 0)

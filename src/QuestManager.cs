@@ -139,7 +139,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             "I got conscripted", "I was cheated on by " + targets1[Random.Range(0, targets1.Length)],
             "I am being extorted",
             "my neighbors are annoying", "I am being ignored by " + targets1[Random.Range(0, targets1.Length)],
-            "is being embarrassed by " + targets1[Random.Range(0, targets1.Length)]
+            "I am being embarrassed by " + targets1[Random.Range(0, targets1.Length)]
         };
 
         string[] needEvent2 =

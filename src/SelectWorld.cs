@@ -23,7 +23,8 @@ public class SelectWorld : MonoBehaviour
 	
 	public void SelectWorldButtonPress()
 	{
-		audioControllerScript.PlayCratePaperFlipSound(Managers.Player.GetActiveWorld());
+		// Crates are numbered 1 to 6, one more than the world index.
+		audioControllerScript.PlayCratePaperFlipSound(Managers.Player.GetActiveWorld() + 1);
 
 		// Only Dragonlance renames these three race labels. Every other setting writes the
 		// defaults back, so the names never carry over from a previously chosen world.

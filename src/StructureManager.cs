@@ -35,7 +35,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     public void Startup() {
         // Status is set to Started immediately, with nothing else initialised. GetStructure must
         // run before any room getter is used.
-        Debug.Log ("NPC manager starting...");
+        Debug.Log ("Structure manager starting...");
 
         status = ManagerStatus.Started;
     }

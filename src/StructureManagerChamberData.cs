@@ -116,10 +116,8 @@ public partial class StructureManager {
         countOfValidStructures = arrayOfIndices[UnityEngine.Random.Range(0, arrayOfIndices.Length)];
         // Width maps to roomWidth and length maps to roomHeight. Callers read these fields after
         // the call, so the fields are set before the theme text is built.
-        structureWidth = chamberWidth[countOfValidStructures]; // This is the default room width
-        roomWidth = structureWidth;
-        structureLength = chamberLength[countOfValidStructures]; // This is the default room height
-        roomHeight = structureLength;
+        roomWidth = chamberWidth[countOfValidStructures]; // This is the default room width
+        roomHeight = chamberLength[countOfValidStructures]; // This is the default room height
         // The size category, not the area, drives stocking. It ranges from 1 for the smallest
         // rooms and all 5 ft. passages up to 12 for the 50 x 80 room.
         structureSize = chamberSize[countOfValidStructures]; // This is the structure size value for calculating passage/room determinations

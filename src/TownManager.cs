@@ -57,7 +57,7 @@ public class TownManager : MonoBehaviour, IGameManager
 
     /// <summary>
     /// Replaces the active world's grids with new ones of the given size. Tiles start as "Grass"
-    /// and icons start as null.
+    /// and icons as "grassIcon" (a tile left as it is still has an icon that the search can read).
     /// </summary>
     public void CreateTown(int townWidth, int townHeight)
     {
@@ -68,6 +68,7 @@ public class TownManager : MonoBehaviour, IGameManager
             for(int y = 0; y < townHeight; y++)
             {
                 townTiles[Managers.Player.GetActiveWorld()][x,y] = "Grass";
+                townIcons[Managers.Player.GetActiveWorld()][x,y] = "grassIcon";
             }
         }
         townInfo[Managers.Player.GetActiveWorld()] = string.Empty;
@@ -296,12 +297,13 @@ public class TownManager : MonoBehaviour, IGameManager
     }
 
     /// <summary>
-    /// Copies a saved town into the active world's existing grids rather than replacing them. The
-    /// live grids must be at least as large as the saved one, and the saved tile grid must have the
-    /// same size as the saved icon grid. townNumberToLoad must be a valid save index.
+    /// Copies a saved town into new live grids of the saved size (a user can load a bigger town
+    /// than the one shown, or none may be shown yet). The saved tile grid must have the same size
+    /// as the saved icon grid. townNumberToLoad must be a valid save index.
     /// </summary>
     public void LoadTown(int townNumberToLoad)
     {
+        CreateTown(savedTownIcons[Managers.Player.GetActiveWorld()][townNumberToLoad].GetLength(0), savedTownIcons[Managers.Player.GetActiveWorld()][townNumberToLoad].GetLength(1));
         for (int x = 0; x < savedTownIcons[Managers.Player.GetActiveWorld()][townNumberToLoad].GetLength(0); x++)
         {
             for(int y = 0; y < savedTownIcons[Managers.Player.GetActiveWorld()][townNumberToLoad].GetLength(1); y++)
