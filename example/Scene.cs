@@ -108,7 +108,8 @@ public class Scene
         mainCamera.AddComponent<SkipCameraAnimations>();
         mainCamera.AddComponent<TutorialScript>();
         GameObject player = Make("player", mainCamera);
-        player.AddComponent<AudioSource>();
+        // SoundEvents loops this source's clip: a placeholder for the walk's footsteps.
+        player.AddComponent<AudioSource>().clip = new AudioClip { name = "footsteps" };
         player.AddComponent<SoundEvents>();
 
         // The camera rests where MainMenuSelect.Update looks for it (the same float literals);

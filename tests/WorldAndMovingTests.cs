@@ -146,6 +146,7 @@ public class WorldAndMovingTests : SceneTest
         AudioSource player = scene.Find("player").GetComponent<AudioSource>();
         Type("press player PlayLoopingSound");
         Assert.True(player.loop && player.isPlaying);
+        Assert.Equal(new[] { "footsteps" }, Played("player"));
         Type("press player StopLoopingSounds");
         Assert.False(player.loop || player.isPlaying);
         Assert.Empty(Engine.exceptions);
