@@ -539,7 +539,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
             // The name comes first here, giving "<name>'s Spell Book". The other authored items
             // put the name at the end.
             items[9] = Managers.NPC.GetNPCName() + "'s Spell Book";
-            items[10] = "A Reference Book by" + Managers.NPC.GetNPCName();
+            items[10] = "A Reference Book by " + Managers.NPC.GetNPCName();
             items[11] = "illegible Writings";
             items[12] = "An Orb";
             items[13] = "A Crystal Ball";
@@ -549,7 +549,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
             items[17] = "Raw Crystals";
             items[18] = "An Amphorous Mass";
             // The two names are drawn separately. Whether they can match depends on GetNPCName.
-            items[19] = "A Planar Contract between" + Managers.NPC.GetNPCName() + " and" + Managers.NPC.GetNPCName();
+            items[19] = "A Planar Contract between " + Managers.NPC.GetNPCName() + " and " + Managers.NPC.GetNPCName();
             
             switch (x) {
                 case 0:
@@ -715,8 +715,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
             items[7] = "A Croquet Ball";
             items[8] = "A Billiard Stick";
             items[9] = "A Billiard Ball";
-            items[10] = "A Poem by" + Managers.NPC.GetNPCName();
-            items[11] = "A Novel by" + Managers.NPC.GetNPCName();
+            items[10] = "A Poem by " + Managers.NPC.GetNPCName();
+            items[11] = "A Novel by " + Managers.NPC.GetNPCName();
             items[12] = "A Tea Cup";
             items[13] = "A Wine Glass";
             items[14] = "A Tea Pot";

@@ -14,9 +14,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         // The integer Random.Range excludes its upper bound, so this gives chamberSize up to
         // 2*chamberSize-1.
         int numberOfFurnituresToAdd = UnityEngine.Random.Range(0, chamberSize) + chamberSize;
-        // x is a class field, not a local, so it is shared by every generator here. A call made
-        // inside this loop that also sets x would change how many lines get added.
-        for (x = 0; x < numberOfFurnituresToAdd; x++)
+        for (int x = 0; x < numberOfFurnituresToAdd; x++)
         {
             tempFurnitures[0] = "10 Gallon Firkin(Small Cask)";
             tempFurnitures[1] = "Armchair";
@@ -111,8 +109,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         // Gives 0 to 3, because the upper bound is excluded. 0 makes the method return an empty
         // string.
         int placesToFill = Random.Range(0, 4);
-        // Shares the class field x, just as the furniture loops do.
-        for (x = 0; x < placesToFill; x++)
+        for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
             tempFoodAmounts[9] = "A Mug" + GetPassageContainerLiquids();
@@ -169,10 +166,10 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     /// </summary>
     private string GetBathFurniture(int chamberSize)
     {
-        string[] tempFurnitures = new string[54];
+        string[] tempFurnitures = new string[26];
         string furnitureText = ". Interior contains: ";
         int numberOfFurnituresToAdd = UnityEngine.Random.Range(0, chamberSize) + chamberSize;
-        for (x = 0; x < numberOfFurnituresToAdd; x++)
+        for (int x = 0; x < numberOfFurnituresToAdd; x++)
         {
             tempFurnitures[0] = "10 Gallon Firkin(Small Cask)";
             tempFurnitures[1] = "Bench";
@@ -200,7 +197,6 @@ public partial class StructureManager : MonoBehaviour, IGameManager
             tempFurnitures[23] = "Wardrobe";
             tempFurnitures[24] = "Wash Basin";
             tempFurnitures[25] = "Mirror";
-            // The index spans the whole array length of 54, not just the slots written above.
             furnitureText = furnitureText + "\n" + tempFurnitures[UnityEngine.Random.Range(0, tempFurnitures.Length)];
         }
         return furnitureText;
@@ -256,8 +252,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
         int placesToFill = Random.Range(0, 4);
-        // Uses the shared field x as its loop counter.
-        for (x = 0; x < placesToFill; x++)
+        for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
             tempFoodAmounts[9] = "A Mug" + GetBathContainerLiquids();
@@ -308,10 +303,10 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     /// </summary>
     private string GetAnimalFurniture(int chamberSize)
     {
-        string[] tempFurnitures = new string[54];
+        string[] tempFurnitures = new string[41];
         string furnitureText = ". Interior contains: ";
         int numberOfFurnituresToAdd = UnityEngine.Random.Range(0, chamberSize) + chamberSize;
-        for (x = 0; x < numberOfFurnituresToAdd; x++)
+        for (int x = 0; x < numberOfFurnituresToAdd; x++)
         {
             tempFurnitures[0] = "10 Gallon Firkin(Small Cask)";
             tempFurnitures[1] = "20 Gallon Keg(Small Barrel)";
@@ -354,7 +349,6 @@ public partial class StructureManager : MonoBehaviour, IGameManager
             tempFurnitures[38] = "Hammock";
             tempFurnitures[39] = "Loft";
             tempFurnitures[40] = "Broom Closet";
-            // Picks across all 54 slots of the array.
             furnitureText = furnitureText + "\n" + tempFurnitures[UnityEngine.Random.Range(0, tempFurnitures.Length)];
         }
         return furnitureText;
@@ -409,7 +403,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string objectThreeName = string.Empty;
         // Gives 0 to 3 places. With 2 places the result reads " with A and B on it."
         int placesToFill = Random.Range(0, 4);
-        for (x = 0; x < placesToFill; x++)
+        for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
             tempFoodAmounts[9] = "A Mug" + GetAnimalContainerLiquids();
@@ -462,7 +456,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string[] tempFurnitures = new string[39];
         string furnitureText = ". Interior contains: ";
         int numberOfFurnituresToAdd = UnityEngine.Random.Range(0, chamberSize) + chamberSize;
-        for (x = 0; x < numberOfFurnituresToAdd; x++)
+        for (int x = 0; x < numberOfFurnituresToAdd; x++)
         {
             tempFurnitures[0] = "10 Gallon Firkin(Small Cask)";
             tempFurnitures[1] = "Armchair";
@@ -560,7 +554,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string objectThreeName = string.Empty;
         // Gives 0 to 3 places. With 3 places the result reads " with A, B and C on it."
         int placesToFill = Random.Range(0, 4);
-        for (x = 0; x < placesToFill; x++)
+        for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
             tempFoodAmounts[9] = "A Mug" + GetStudyContainerLiquids();
@@ -614,7 +608,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string[] tempFurnitures = new string[19];
         string furnitureText = ". Interior contains: ";
         int numberOfFurnituresToAdd = UnityEngine.Random.Range(0, chamberSize) + chamberSize;
-        for (x = 0; x < numberOfFurnituresToAdd; x++)
+        for (int x = 0; x < numberOfFurnituresToAdd; x++)
         {
             tempFurnitures[0] = "10 Gallon Firkin(Small Cask)";
             tempFurnitures[1] = "Blanket";
@@ -690,7 +684,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         string objectThreeName = string.Empty;
         // Gives 0 to 3 places, and 0 places returns an empty string.
         int placesToFill = Random.Range(0, 4);
-        for (x = 0; x < placesToFill; x++)
+        for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
             tempFoodAmounts[9] = "A Mug" + GetCryptContainerLiquids();

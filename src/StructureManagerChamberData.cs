@@ -17,9 +17,8 @@ public partial class StructureManager {
         bool[] chamberIsRoomStructure = new bool[58]; // True for rooms, false for passages
         string resultString = string.Empty; // Result
 
-        // Rows 0 to 29 are rooms and rows 30 to 57 are passages. The shape text is placed straight
-        // after the theme's lead-in, so room text begins with an article and passage text does
-        // not.
+        // Rows 0 to 29 are rooms and rows 30 to 57 are passages. Room shape text begins with an
+        // article and is followed by a space and the theme's text; passage text does not.
         chamberShape[0] = "A Square 10 x 10 ft."; chamberSize[0] = 1; chamberLength[0] = 10; chamberWidth[0] = 10; chamberIsRoomStructure[0] = true;
         chamberShape[1] = "A Square 10 x 10 ft."; chamberSize[1] = 1; chamberLength[1] = 10; chamberWidth[1] = 10; chamberIsRoomStructure[1] = true;
         chamberShape[2] = "A Rectangular 10 x 20 ft."; chamberSize[2] = 3; chamberLength[2] = 10; chamberWidth[2] = 20; chamberIsRoomStructure[2] = true;
@@ -124,6 +123,7 @@ public partial class StructureManager {
 
         // Generate chamber-specific data for this structure
         if (chamberIsRoomStructure[countOfValidStructures] == true) {
+            chamberShape[countOfValidStructures] += " ";
             // The theme checks are independent ifs that compare exact strings. If structureTheme
             // matches none of them, the room text stays empty while the size fields are still
             // updated.
