@@ -92,6 +92,21 @@ public class GeneratorTests : SceneTest
         Assert.Empty(Engine.exceptions);
     }
 
+    // The role that a caller gives is the character's occupation, read back through the getters.
+    [Fact]
+    public void AGuardsTextShowsItsRole()
+    {
+        Start();
+        OpenWorld();
+        Managers.NPC.GenerateNPC("Forgotten Realms", "Guard", "Forgotten Realms", "Hill Dwarf", "Female");
+        Assert.Equal("Hill Dwarf", Managers.NPC.GetNPCRace());
+        Assert.Equal("Female", Managers.NPC.GetNPCGender());
+        Assert.StartsWith("Female Hill Dwarf named " + Managers.NPC.GetNPCName(), Managers.NPC.GetNPC());
+        Assert.Contains("<b>Occupation:</b></color> Guard", Managers.NPC.GetNPC());
+        Assert.Equal(", a guard,", Managers.NPC.GetNPCOccupation());
+        Assert.Empty(Engine.exceptions);
+    }
+
     // Job 9
     [Fact]
     public void MerchantGeneratesAtRandomAndFromItsPanel()
