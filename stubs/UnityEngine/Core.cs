@@ -99,7 +99,6 @@ namespace UnityEngine
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; }
         public static bool autorotateToLandscapeRight { get; set; }
-        public static bool autoRotation { get; private set; }
 
         public static int width
         {
@@ -121,8 +120,7 @@ namespace UnityEngine
             get { return current; }
             set
             {
-                autoRotation = value == ScreenOrientation.AutoRotation;
-                if (!autoRotation)
+                if (value != ScreenOrientation.AutoRotation)
                 {
                     current = value;
                 }
@@ -132,7 +130,6 @@ namespace UnityEngine
         internal static void Reset()
         {
             current = ScreenOrientation.LandscapeLeft;
-            autoRotation = true;
             autorotateToPortrait = false;
             autorotateToPortraitUpsideDown = false;
             autorotateToLandscapeLeft = true;

@@ -69,7 +69,7 @@ namespace UnityEngine
 
         private static GameObject CloneTree(GameObject source, Transform parent, Dictionary<object, object> map)
         {
-            var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name, true);
+            var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
             map[source] = copy;
             map[source.transform] = copy.transform;
             if (source.transform is RectTransform sourceRect)
