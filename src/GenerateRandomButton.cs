@@ -262,8 +262,8 @@ public class GenerateRandomButton : MonoBehaviour
     /// </summary>
     int governmentSize = 0;
     /// <summary>
-    /// Running head counts per race, filled by the residence pass. They are fields and GenerateTown
-    /// never zeroes them, so their values carry over between generations.
+    /// Running head counts per race, filled by the residence pass. GenerateTown sets them back to 0
+    /// at its start, so each town counts only its own people.
     /// </summary>
     int elfPopCount = 0;
     int humanPopCount = 0;
@@ -735,6 +735,7 @@ public class GenerateRandomButton : MonoBehaviour
     /// </summary>
     private IEnumerator GenerateTown()
     {
+        elfPopCount = humanPopCount = dwarfPopCount = halflingPopCount = gnomePopCount = halfElfPopCount = halfOrcPopCount = dragonkinPopCount = tieflingPopCount = 0;
         townTitleDisplay.GetComponent<Text>().text = "Generating...";
         yield return null;
         townTileDisplay.GetComponent<Text>().text = string.Empty;

@@ -176,6 +176,20 @@ public class TownTests : SceneTest
     }
 
     [Fact]
+    public void EachTownCountsOnlyItsOwnPeople()
+    {
+        OpenTownDisplay();
+        GenerateCustomTown("Village", "Elf", "Lothlorien");
+        string population = Text("townInformationText").Substring(Text("townInformationText").IndexOf("Population:"));
+
+        GenerateCustomTown("Town", "Dwarf", "Erebor");
+        UnityEngine.Random.InitState(7);
+        GenerateCustomTown("Village", "Elf", "Lothlorien");
+        Assert.Equal(population, Text("townInformationText").Substring(Text("townInformationText").IndexOf("Population:")));
+        Assert.Empty(Engine.exceptions);
+    }
+
+    [Fact]
     public void SavedTownIsLoadedAfterARestart()
     {
         OpenTownDisplay();
