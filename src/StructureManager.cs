@@ -224,8 +224,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     // 5 in the range 5..80. Note the order: length is passed first, then width.
                     structureRoomContents[structureRoomContents.Length-1] = GetChamberShape(tempMinRoomLength,tempMinRoomWidth);
 
-                    roomWidth = 0;
-                    roomHeight = 0;
+                    // GetChamberShape gives the chamber's size in feet; the grid counts 5 ft. a cell.
+                    roomWidth /= 5;
+                    roomHeight /= 5;
 
                     for (int i = x; i < x + roomWidth; i++) {
                         for (int j = y; j < y + roomHeight; j++) {

@@ -5,8 +5,7 @@ using Xunit;
 
 /// <summary>
 /// Job 23: structures through Managers.Structure, as a caller makes them in the running scene.
-/// Large and Massive are left out: with one room entry per grid cell, a call takes from seconds
-/// (Large) to most of a minute (Massive).
+/// Massive is left out: a call takes seconds.
 /// </summary>
 public class StructureTests : SceneTest
 {
@@ -25,7 +24,7 @@ public class StructureTests : SceneTest
         int[,] ids = structure.GetAllStructureRoomIDs();
         Assert.Equal(structure.structureWidth, ids.GetLength(0));
         Assert.Equal(structure.structureLength, ids.GetLength(1));
-        Assert.InRange(rooms.Length, 1, ids.Length);
+        Assert.InRange(rooms.Length, 1, ids.Length - 1);
         for (int i = 0; i < rooms.Length; i++)
         {
             Assert.Equal(rooms[i], structure.GetStructureRoomContents(i));
@@ -40,7 +39,8 @@ public class StructureTests : SceneTest
             {
                 int id = structure.GetStructureRoomID(x, y);
                 Assert.Equal(ids[x, y], id);
-                Assert.InRange(id, -1, rooms.Length - 1);
+                Assert.InRange(id, 0, rooms.Length - 1);
+                Assert.Equal(rooms[id], structure.GetStructureRoomContents(id));
             }
         }
         Assert.Empty(Engine.exceptions);
@@ -51,7 +51,7 @@ public class StructureTests : SceneTest
     {
         Start();
         StructureManager structure = Managers.Structure;
-        foreach ((string size, int min, int max) in new[] { ("Tiny", 6, 9), ("Small", 12, 19), ("Medium", 24, 39) })
+        foreach ((string size, int min, int max) in new[] { ("Tiny", 6, 9), ("Small", 12, 19), ("Medium", 24, 39), ("Large", 48, 79) })
         {
             structure.GetStructure("Mine", size);
             int[,] ids = structure.GetAllStructureRoomIDs();
