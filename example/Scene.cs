@@ -107,23 +107,25 @@ public class Scene
         Animator camera = mainCamera.AddComponent<Animator>();
         mainCamera.AddComponent<SkipCameraAnimations>();
         mainCamera.AddComponent<TutorialScript>();
-        GameObject player = Make("player", mainCamera);
-        // SoundEvents loops this source's clip: a placeholder for the walk's footsteps.
-        player.AddComponent<AudioSource>().clip = new AudioClip { name = "footsteps" };
-        player.AddComponent<SoundEvents>();
+        // The walks' events loop this source's clip through SoundEvents: a placeholder for the
+        // footsteps. AudioController's player source is another.
+        mainCamera.AddComponent<AudioSource>().clip = new AudioClip { name = "footsteps" };
+        mainCamera.AddComponent<SoundEvents>();
+        Make<AudioSource>("player", mainCamera);
 
         // The camera rests where MainMenuSelect.Update looks for it (the same float literals);
-        // the two walks pass a point between shelf and desk. A pose is set on entering a state.
+        // the two walks pass a point between shelf and desk. A pose is set on entering a state; a
+        // walk starts its footsteps and the rest it ends in stops them.
         Vector3 intro = new Vector3(0f, 9.5f, 16f);
         Vector3 walk = new Vector3(-0.9f, 8.6f, 10.2f);
         mainCamera.transform.localPosition = intro;
         camera.AddState("Intro", 5f, "At Shelf", intro, "EnableTutorial");
-        camera.AddState("At Shelf", 0, null, new Vector3(-0.7f, 8.5f, 12.8f));
-        camera.AddState("Move to Desk", 2.5f, "At Desk Main Menu", walk);
-        camera.AddState("At Desk Main Menu", 0, null, new Vector3(-1.08f, 8.65f, 7.52f));
+        camera.AddState("At Shelf", 0, null, new Vector3(-0.7f, 8.5f, 12.8f), enterEvent: "StopLoopingSounds");
+        camera.AddState("Move to Desk", 2.5f, "At Desk Main Menu", walk, enterEvent: "PlayLoopingSound");
+        camera.AddState("At Desk Main Menu", 0, null, new Vector3(-1.08f, 8.65f, 7.52f), enterEvent: "StopLoopingSounds");
         camera.AddState("Scroll View", 0, null, new Vector3(-1.55f, 8.78f, 7.53f));
         camera.AddState("Map View", 0, null, new Vector3(-1.73f, 8.7f, 7.51f));
-        camera.AddState("Move to Shelf", 2.5f, "At Shelf", walk);
+        camera.AddState("Move to Shelf", 2.5f, "At Shelf", walk, enterEvent: "PlayLoopingSound");
         camera.AddTransition("At Shelf", "At Desk", true, "Move to Desk");
         camera.AddTransition("At Desk Main Menu", "At Shelf", true, "Move to Shelf");
         camera.AddTransition("At Desk Main Menu", "Scroll View", true, "Scroll View");

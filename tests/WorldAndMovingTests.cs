@@ -136,19 +136,30 @@ public class WorldAndMovingTests : SceneTest
         Type("tap crate01", "press worldPopups DeleteWorldDisplay", "press worldPopups NoDeleteWorld");
         Assert.Equal(new[] { "paperFlip" }, Played("selectWorldBackground"));
         Assert.Equal(new[] { "paperFlip" }, Played("deleteWorldBackground"));
-        Type("press worldPopups SelectWorldButtonPress", "wait 7");
+        // The footsteps loop during each walk and stop where it ends, or where a tap skips it.
+        AudioSource footsteps = scene.Find("mainCamera").GetComponent<AudioSource>();
+        Type("press worldPopups SelectWorldButtonPress", "wait 1");
+        Assert.True(footsteps.loop && footsteps.isPlaying);
+        Type("wait 6");
         Assert.Equal(3, Played("crate01").Length);
+        Assert.False(footsteps.loop || footsteps.isPlaying);
 
         Type("tap NPC", "press displayUIController OnGenerateRandomButtonPress");
         Assert.Equal(new[] { "paperFlip" }, Played("mainMenu"));
         Assert.Equal(new[] { "writing" }, Played("paperDisplayPortrait"));
 
-        AudioSource player = scene.Find("player").GetComponent<AudioSource>();
-        Type("press player PlayLoopingSound");
-        Assert.True(player.loop && player.isPlaying);
-        Assert.Equal(new[] { "footsteps" }, Played("player"));
-        Type("press player StopLoopingSounds");
-        Assert.False(player.loop || player.isPlaying);
+        Type("key escape", "key escape", "wait 1");
+        Assert.Equal("Move to Shelf", State("mainCamera"));
+        Assert.True(footsteps.isPlaying);
+        Type("wait 3");
+        Assert.False(footsteps.isPlaying);
+
+        Type("tap crate01", "press worldPopups SelectWorldButtonPress", "wait 1");
+        Assert.True(footsteps.isPlaying);
+        Type("tap mainCamera");
+        Assert.Equal("At Desk Main Menu", State("mainCamera"));
+        Assert.False(footsteps.isPlaying);
+        Assert.Equal(new[] { "footsteps", "footsteps", "footsteps" }, Played("mainCamera"));
         Assert.Empty(Engine.exceptions);
     }
 

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: not the engine itself, only what the game's scripts call, so that
 // they run for real on .NET. See README.md. No clip is played: the scene gives each animator a
-// small table of states (a length, the state that follows, a pose, an event at the end) and of
-// transitions on bool parameters.
+// small table of states (a length, the state that follows, a pose, an event at the end and one on
+// entry) and of transitions on bool parameters.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -34,6 +34,7 @@ namespace UnityEngine
             public string next;
             public Vector3? pose;
             public string endEvent;
+            public string enterEvent;
         }
 
         private class Transition
@@ -51,10 +52,10 @@ namespace UnityEngine
         private string pending;
         private float stateTime;
 
-        /// <summary>The scene's table: a state, how long it plays before next, its pose and end event.</summary>
-        public void AddState(string name, float length = 0, string next = null, Vector3? pose = null, string endEvent = null)
+        /// <summary>The scene's table: a state, how long it plays before next, its pose, end event and entry event.</summary>
+        public void AddState(string name, float length = 0, string next = null, Vector3? pose = null, string endEvent = null, string enterEvent = null)
         {
-            states[name] = new State { length = length, next = next, pose = pose, endEvent = endEvent };
+            states[name] = new State { length = length, next = next, pose = pose, endEvent = endEvent, enterEvent = enterEvent };
             if (current == null)
             {
                 current = name;
@@ -128,9 +129,18 @@ namespace UnityEngine
             pending = null;
             current = stateName;
             stateTime = 0;
-            if (states.TryGetValue(stateName, out State state) && state.pose.HasValue)
+            if (!states.TryGetValue(stateName, out State state))
+            {
+                return;
+            }
+            if (state.pose.HasValue)
             {
                 transform.localPosition = state.pose.Value;
+            }
+            // As a clip's event on its first frame: sent however the state is entered.
+            if (state.enterEvent != null)
+            {
+                gameObject.SendMessage(state.enterEvent);
             }
         }
     }
