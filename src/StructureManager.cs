@@ -178,7 +178,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     // Each further unoccupied cell adds 5, starting from 5. For example, three
                     // free cells beyond x give 5 + 15 = 20. It stops at the first occupied cell or
                     // once the value reaches 80, so at most 16 cells count.
-                    for (int i = x; i < structureWidth - x; i++) {
+                    for (int i = x; i < structureWidth; i++) {
                         if (i != x && !stuctureOccupied[i,y]) {
                             tempMinRoomWidth += 5;
                         }
@@ -189,9 +189,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                         }
                     }
 
-                    // This is the same measurement down column x. It is bounded by structureLength
-                    // - y and is likewise capped at 80.
-                    for (int j = y; j < structureLength - y; j++) {
+                    // This is the same measurement down column x. It runs to the grid's edge and is
+                    // likewise capped at 80.
+                    for (int j = y; j < structureLength; j++) {
                         if (j != y && !stuctureOccupied[x,j]) {
                             tempMinRoomLength += 5;
                         }

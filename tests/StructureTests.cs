@@ -47,6 +47,36 @@ public class StructureTests : SceneTest
     }
 
     [Fact]
+    public void RoomsPastTheMiddleOfTheGridCanSpanMoreThanOneCell()
+    {
+        Start();
+        StructureManager structure = Managers.Structure;
+        UnityEngine.Random.InitState(7);
+
+        structure.GetStructure("Sewer", "Medium");
+
+        int[,] ids = structure.GetAllStructureRoomIDs();
+        int width = ids.GetLength(0);
+        int length = ids.GetLength(1);
+        bool wide = false, deep = false;
+        var seen = new System.Collections.Generic.HashSet<int>();
+        for (int x = 0; x < width; x++)
+        {
+            for (int y = 0; y < length; y++)
+            {
+                // Cells are read in the generator's order, so a room's first cell is its top left.
+                if (seen.Add(ids[x, y]))
+                {
+                    wide |= x > width / 2 && x + 1 < width && ids[x + 1, y] == ids[x, y];
+                    deep |= y > length / 2 && y + 1 < length && ids[x, y + 1] == ids[x, y];
+                }
+            }
+        }
+        Assert.True(wide);
+        Assert.True(deep);
+    }
+
+    [Fact]
     public void SizeBandsSetTheGridSides()
     {
         Start();
