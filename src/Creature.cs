@@ -2,10 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Holds one creature's stats, rulebook page and habitat flags. As a MonoBehaviour, Unity expects
-/// it to be added to a GameObject rather than built with new.
+/// Holds one creature's stats, rulebook page and habitat flags. It is plain data, not a component,
+/// so it is built with new.
 /// </summary>
-public class Creature : MonoBehaviour {
+public class Creature {
 
     public Creature(float challengeRatingTemp, 
                     string creatureTypeTemp, 

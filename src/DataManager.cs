@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 
@@ -112,9 +113,21 @@ public class DataManager : MonoBehaviour, IGameManager
 		}
 
 		var formatter = new BinaryFormatter();
-		var stream = File.Open(_filename, FileMode.Open);
-		var gameState = formatter.Deserialize(stream) as Dictionary<string, object>;
-		stream.Close();
+		Dictionary<string, object> gameState;
+		// The file is closed whether or not it reads; one that cannot be read (cut short by a
+		// crash while saving) is taken as no saved game, so the other managers still start.
+		using (var stream = File.Open(_filename, FileMode.Open))
+		{
+			try
+			{
+				gameState = formatter.Deserialize(stream) as Dictionary<string, object>;
+			}
+			catch (SerializationException)
+			{
+				Debug.Log("Saved game could not be read");
+				return;
+			}
+		}
 
 		//For the World Info for Worlds
 		Managers.Player.SetWorlds((string[])gameState["worldNames"]);
@@ -171,9 +184,21 @@ public class DataManager : MonoBehaviour, IGameManager
 		else
 		{
 			var formatter = new BinaryFormatter();
-			var stream = File.Open(_tempFilename, FileMode.Open);
-			var gameCurrentstate = formatter.Deserialize(stream) as Dictionary<string, object>;
-			stream.Close();
+			Dictionary<string, object> gameCurrentstate;
+			// As in LoadGameState: the file is closed either way, and one that cannot be read
+			// restores nothing.
+			using (var stream = File.Open(_tempFilename, FileMode.Open))
+			{
+				try
+				{
+					gameCurrentstate = formatter.Deserialize(stream) as Dictionary<string, object>;
+				}
+				catch (SerializationException)
+				{
+					Debug.Log("Saved game could not be read");
+					yield break;
+				}
+			}
 
 			//For current active world
 			Managers.Player.SetCurrentPosition((bool[])gameCurrentstate["activePosition"]);

@@ -96,13 +96,13 @@ public class Managers : MonoBehaviour {
 					numReady++;
 				}
 			}
-			// The log and the frame wait happen only when more managers are ready than on the
-			// previous pass.
+			// The log happens only when more managers are ready than on the previous pass; every
+			// pass waits a frame.
 			if (numReady > lastReady) {
 				Debug.Log ("Progress: " + numReady + "/" + numModules);
-				yield return null;
 			}
-			Debug.Log ("All managers started up");
+			yield return null;
 		}
+		Debug.Log ("All managers started up");
 	}
 }

@@ -188,6 +188,16 @@ public class KeepingTests : SceneTest
         Assert.Equal(npc, Text("textDisplay"));
         Assert.Equal(poster, Poster());
         Assert.Empty(Engine.exceptions);
+
+        // A tempGame.dat cut short restores nothing and is closed, so the next pause saves over it.
+        Type("quit");
+        string path = Path.Combine(dataFolder, "tempGame.dat");
+        File.WriteAllBytes(path, File.ReadAllBytes(path).Take(100).ToArray());
+        Start();
+        Type("wait 7", "pause");
+        Assert.Contains("Saved game could not be read", log);
+        Assert.True(new FileInfo(path).Length > 100);
+        Assert.Empty(Engine.exceptions);
     }
 
     private void Save(string name)

@@ -32,6 +32,20 @@ public class StartTests : SceneTest
         Assert.Equal("Faerun", Crate("crate02"));
         Assert.Equal(string.Empty, Crate("crate01"));
         Assert.Empty(Engine.exceptions);
+
+        // A game.dat cut short, as by a crash while saving, is no saved game: every manager starts,
+        // and the file is closed, so a new world saves over it.
+        Type("quit");
+        string path = Path.Combine(dataFolder, "game.dat");
+        File.WriteAllBytes(path, File.ReadAllBytes(path).Take(100).ToArray());
+        log.Clear();
+        Start();
+        Assert.Contains("Saved game could not be read", log);
+        Assert.Equal(10, log.Count(line => line.EndsWith(" manager starting...")));
+        Assert.Contains("All managers started up", log);
+        CreateWorld("crate03", "Oerth", "greyhawkSettingToggle", "greyhawkPantheonToggle");
+        Assert.Equal("Oerth", Crate("crate03"));
+        Assert.Empty(Engine.exceptions);
     }
 
     [Fact]
