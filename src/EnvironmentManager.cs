@@ -485,7 +485,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
             passHoursLength = Random.Range(0, 8) + 1;
             passHoursLength = passHour + passHoursLength;
 
-            if (passHoursLength + passHour > 23) { passHoursLength = 24; }
+            if (passHoursLength > 23) { passHoursLength = 24; }
             if (passHour != 0)
             {
                 for (i = 0; i < passHour; i++){
@@ -508,7 +508,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
                 if (selectedTerrain.Equals("Underground")){ hours[i] = hours[i] + newString + (20 + Random.Range(0, 11)) + "%)"; } else { hours[i] = hours[i] + newString; }
             }
             int cloudsStop = i;
-            if (i != 23){
+            if (i != 24){
                 for (i = cloudsStop; i < 24; i++)
                 {
                     if (selectedTerrain.Equals("Underground")){ hours[i] = hours[i] + ", Normal Humidity"; }else { hours[i] = hours[i] + ", Clear Skies";}
@@ -527,10 +527,10 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         if (weather <= 17 && weather >= 13)
         {
-            rainStops = Random.Range(0, 24) + 1;
-            // The end hour is clamped against passHour so the precipitation loop stays inside the
-            // 24-hour table.
-            if (rainStops + passHour > 24) { rainStops = 24 - passHour; }
+            // Precipitation lasts 1..24 hours from passHour; its end hour is clamped so the
+            // precipitation loop stays inside the 24-hour table.
+            rainStops = passHour + Random.Range(0, 24) + 1;
+            if (rainStops > 24) { rainStops = 24; }
 
             // Cloud cover lasts 3..12 hours longer than the precipitation and is capped at the end
             // of the day.
@@ -538,9 +538,9 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
             if (passHoursLength > 24) { passHoursLength = 24; }
 
-            // Clouds begin half the cloud span before the precipitation starts, with the start
-            // clamped to midnight. For example, passHour 10 and a span of 18 gives a start of 10 -
-            // 9 = 1.
+            // Clouds begin before the precipitation, at passHour less half the clouds' end hour,
+            // clamped to midnight. For example, passHour 10 and an end hour of 18 give a start of
+            // 10 - 9 = 1.
             int cloudsStart = passHour - (passHoursLength / 2);
 
             if (cloudsStart < 0){ cloudsStart = 0; }
@@ -571,8 +571,8 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         if (weather >= 18)
         {
-            rainStops = Random.Range(0, 24) + 1;
-            if (rainStops + passHour > 24) { rainStops = 24 - passHour; }
+            rainStops = passHour + Random.Range(0, 24) + 1;
+            if (rainStops > 24) { rainStops = 24; }
             passHoursLength = rainStops + (Random.Range(0, 10) + 3);
             if (passHoursLength > 23) { passHoursLength = 24; }
             int cloudsStart = passHour - (passHoursLength / 2);
@@ -675,25 +675,25 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
                 {
                     if (i <= 11)
                     {
-                        if (wildernessEncounters.Equals(string.Empty)) { wildernessEncounters = wildernessEncounters + (i + 1) + " AM"; } else { wildernessEncounters = wildernessEncounters + ", " + (i + 1) + " AM"; }
+                        if (wildernessEncounters.Equals(string.Empty)) { wildernessEncounters = wildernessEncounters + (i == 0 ? 12 : i) + " AM"; } else { wildernessEncounters = wildernessEncounters + ", " + (i == 0 ? 12 : i) + " AM"; }
                     }
                     else
                     {
-                        if (wildernessEncounters.Equals(string.Empty)){ wildernessEncounters = wildernessEncounters + (i - 11) + " PM"; }
+                        if (wildernessEncounters.Equals(string.Empty)){ wildernessEncounters = wildernessEncounters + (i == 12 ? 12 : i - 12) + " PM"; }
                         else
                         {
-                            wildernessEncounters = wildernessEncounters + ", " + (i - 11) + " PM";
+                            wildernessEncounters = wildernessEncounters + ", " + (i == 12 ? 12 : i - 12) + " PM";
                         }
                     }
                 }
                 else
                 {
-                    // The listed encounter hour is shifted one later than its index, so index 6 is
-                    // reported as 700.
-                    if (wildernessEncounters.Equals(string.Empty)){ wildernessEncounters = wildernessEncounters + (i + 1) + "00"; }
+                    // The listed encounter hour reads as its row of the table, so index 6 is
+                    // reported as 0600.
+                    if (wildernessEncounters.Equals(string.Empty)){ wildernessEncounters = wildernessEncounters + i.ToString("00") + "00"; }
                     else
                     {
-                        wildernessEncounters = wildernessEncounters + ", " + (i + 1) + "00";
+                        wildernessEncounters = wildernessEncounters + ", " + i.ToString("00") + "00";
                     }
 
                 }

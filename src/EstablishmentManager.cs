@@ -281,14 +281,14 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		}
 		
 		// Gives 0 to 3. Picks are independent, so the same activity can repeat. With 2 the text
-		// names three activities ("a, b and c"), and with 3 it names four.
+		// names two activities ("a and b"), and with 3 it names three ("a, b and c").
 		int quantityOfActivities = UnityEngine.Random.Range(0,4);
 		if (quantityOfActivities > 0)
 		{
 			typeOfActivity = tavernActivities[(UnityEngine.Random.Range(0, tavernActivities.Length))];
 			if(quantityOfActivities  > 1)
 			{
-				for (int i = 0; i < (quantityOfActivities - 1); i++){
+				for (int i = 0; i < (quantityOfActivities - 2); i++){
 					typeOfActivity = typeOfActivity + ", " + tavernActivities[(UnityEngine.Random.Range(0, tavernActivities.Length))];
 				}
 				typeOfActivity = typeOfActivity + " and " + tavernActivities[(UnityEngine.Random.Range(0, tavernActivities.Length))];

@@ -83,12 +83,11 @@ public class QuestManager : MonoBehaviour, IGameManager
             "my footman", "my chef", "my bodyguard", "my gardener", "my butler", "my page", "my stablehand", "my valet"
         };
 
-        // These are bare relationship nouns used after a possessive, as in "the ruler's uncle".
-        // The spouse and lover entries already carry "my", so they read as "my wife" inside the
-        // sentence.
+        // These are bare relationship nouns used after a possessive, as in "the ruler's uncle", so
+        // the spouse and lover entries drop their "my".
         string[] targetRelationships =
         {
-            "brother", "friend", questNameWife, questNameMistress, "sister", "daughter", "son", "father", "mother", "uncle",
+            "brother", "friend", questNameWife.Replace("my ", string.Empty), questNameMistress.Replace("my ", string.Empty), "sister", "daughter", "son", "father", "mother", "uncle",
             "aunt", "cousin", "maid", "footman", "chef", "bodyguard", "gardener", "butler", "page", "stablehand", "valet"
         };
 
@@ -316,8 +315,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             "I am being attacked by a thug"
         };
 
-        // Each entry ends so that " " + target can follow. The one exception, "escort " + target,
-        // already names target, so target then appears twice in the sentence.
+        // Each entry ends so that " " + target can follow; "escort" takes target as the one escorted.
         string[] dangerEvent4 =
         {
             "deliver this letter to", "deliver this parcel to", "deliver this package to", "deliver this crate to",
@@ -325,7 +323,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             "escort a merchant to", "escort a dignitary to", "escort an art piece to",
             "protect " + target + " from a probable assassination, escort " + target + " to",
             "smuggle " + good2 + " out of the city and take it to", "smuggle " + good2 + " into the city, you can get it from",
-            "smuggle " + target + " out of the city and take " + target + " to", "smuggle " + target + " into the city, you can find " + target + " with", "escort " + target, "escort valuables to"
+            "smuggle " + target + " out of the city and take " + target + " to", "smuggle " + target + " into the city, you can find " + target + " with", "escort", "escort valuables to"
         };
 
         string[] dangerEvent5 =
@@ -453,7 +451,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             {
                 finalEvent = "I have a plan for you to " + needEvent3[Random.Range(0, needEvent3.Length)] + " located " +
                              location[Random.Range(0, location.Length)] + " that is " +
-                             location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done " +
+                             location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
             }
             else
@@ -461,7 +459,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                 finalEvent = targets2[Random.Range(0, targets2.Length)] + " has a plan to " +
                              needEvent3[Random.Range(0, needEvent3.Length)] + " located " +
                              location[Random.Range(0, location.Length)] + " that is " +
-                             location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done " +
+                             location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
             }
         }

@@ -72,7 +72,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 
 		private string GetHouseChamber(int chamberSize)
 	{
-		string[] results = new string[34];
+		string[] results = new string[35];
 		string[] animalPen = new string[7];
 
 		// Adding a constant raises the minimum count, so a pen never holds zero animals. For
@@ -97,8 +97,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results [7] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
 		results [8] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
 		results [9] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
-		results [9] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
-		results [9] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
+		results [17] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
+		results [19] = "Bedroom" + GetLivingQuartersFurniture (chamberSize);
 		results [10] = "Cistern providing drinking water" + GetBathFurniture (chamberSize);
 		results [11] = "Dining Room" + GetFoodPrepFurniture (chamberSize);
 		results [12] = "Dining Room" + GetFoodPrepFurniture (chamberSize);
@@ -106,8 +106,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results [14] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
 		results [15] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
 		results [16] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
-		results [16] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
-		results [16] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
+		results [24] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
+		results [32] = "Kitchen" + GetFoodPrepFurniture (chamberSize);
 		results [18] = "Library" + GetStudyFurniture (chamberSize);
 		results [20] = "Lounge" + GetSocialFurniture (chamberSize);
 		results [21] = "Pantry" + GetFoodPrepFurniture (chamberSize);
@@ -117,7 +117,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		// One pen type is chosen with equal odds, and its animal count is fixed when the pen table
 		// is built at the top of this method.
 		results [26] = animalPen [Random.Range (0, animalPen.Length) ] + GetAnimalFurniture (chamberSize);
-		results [26] = animalPen [Random.Range (0, animalPen.Length) ] + GetAnimalFurniture (chamberSize);
+		results [34] = animalPen [Random.Range (0, animalPen.Length) ] + GetAnimalFurniture (chamberSize);
 		results [27] = "Storage for mundane goods and supplies" + GetStorageFurniture (chamberSize);
 		results [28] = "Storage for mundane goods and supplies" + GetStorageFurniture (chamberSize);
 		results [29] = "Study, including a writing desk" + GetStudyFurniture (chamberSize);
@@ -126,7 +126,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results [33] = "Bath" + GetBathFurniture (chamberSize);
 
 		// The roll is uniform over the array length, so the index range follows from the size
-		// given when the array is created.
+		// given when the array is created. Every slot from 0 to 34 is filled above, in no
+		// particular order.
 		int r = Random.Range(0, results.Length );
 		return results[ r ];
 	}

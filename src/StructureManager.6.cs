@@ -851,11 +851,11 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
-    /// Storeroom surface items, 0 to 3 of them, joined in the same way as the other room types. The
-    /// table is 17 long, but the loop only writes slots 9 to 12, 15 and 16.
+    /// Storeroom surface items, 0 to 3 of them, joined in the same way as the other room types,
+    /// each drawn from the six items of the table.
     /// </summary>
     string GetStorageObjects() {
-        string[] items = new string[17];
+        string[] items = new string[6];
         string result = string.Empty;
         string item1 = string.Empty;
         string item2 = string.Empty;
@@ -866,12 +866,12 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         itemCount = UnityEngine.Random.Range(0, 4);
 
         for (x = 0; x < itemCount; x++) {
-            items[9] = "A Mug" + GetStorageContainerLiquids();
-            items[10] = "A Cup" + GetStorageContainerLiquids();
-            items[11] = "A Plate";
-            items[12] = "A Candle";
-            items[15] = "A Bottle" + GetStorageContainerLiquids();
-            items[16] = "A Key";
+            items[0] = "A Mug" + GetStorageContainerLiquids();
+            items[1] = "A Cup" + GetStorageContainerLiquids();
+            items[2] = "A Plate";
+            items[3] = "A Candle";
+            items[4] = "A Bottle" + GetStorageContainerLiquids();
+            items[5] = "A Key";
             switch (x) {
                 case 0:
                     item1 = items[UnityEngine.Random.Range(0, items.Length)];

@@ -296,6 +296,38 @@ public class GeneratorTests : SceneTest
     }
 
     [Fact]
+    public void EachHourOfTheDayHasItsSkyAndEncountersAreListedUnderTheirHour()
+    {
+        Start();
+        OpenWorld();
+        Type("tap Environment");
+        UnityEngine.Random.InitState(7);
+        bool afternoonPrecipitation = false;
+        for (int day = 0; day < 40; day++)
+        {
+            Custom("OnCustomEnvironmentGenerateButtonPressed", "environmentClock24Hour", "environmentTerrainUrban");
+            string[] rows = Page().Split('\n').Where(line => Regex.IsMatch(line, @"^\d{4}: ")).ToArray();
+            Assert.Equal(24, rows.Length);
+            Assert.All(rows, row => Assert.Matches(@"(Skies|in\.)$", row));
+            string[] precipitation = rows.Where(row => row.EndsWith("in.")).ToArray();
+            // Precipitation begins at its start hour, late in the day too.
+            afternoonPrecipitation |= precipitation.Length > 0 && string.CompareOrdinal(precipitation[0], "1200") >= 0;
+            // A cloudy spell without precipitation lasts 1 to 8 hours.
+            if (precipitation.Length == 0)
+            {
+                Assert.InRange(rows.Count(row => row.EndsWith("Cloudy Skies")), 0, 8);
+            }
+            Match encounters = Regex.Match(Page(), "<b>Wilderness Encounters at:</b> (.+)\n");
+            if (encounters.Success)
+            {
+                Assert.All(encounters.Groups[1].Value.Split(", "), hour => Assert.Contains(rows, row => row.StartsWith(hour + ": ")));
+            }
+        }
+        Assert.True(afternoonPrecipitation);
+        Assert.Empty(Engine.exceptions);
+    }
+
+    [Fact]
     public void ARandomBountyFillsThePosterAndItsShareCopy()
     {
         Start();

@@ -47,6 +47,20 @@ public class StructureTests : SceneTest
     }
 
     [Fact]
+    public void EveryRoomOfAHouseIsNamedAfterItsShape()
+    {
+        Start();
+        OpenWorld();
+        UnityEngine.Random.InitState(7);
+        for (int i = 0; i < 10; i++)
+        {
+            Managers.Structure.GetStructure("House", "Small");
+            Assert.All(Managers.Structure.GetAllStructureRoomContents(), room => Assert.DoesNotMatch(@"ft\. $", room));
+        }
+        Assert.Empty(Engine.exceptions);
+    }
+
+    [Fact]
     public void RoomsPastTheMiddleOfTheGridCanSpanMoreThanOneCell()
     {
         Start();
