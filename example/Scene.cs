@@ -264,7 +264,7 @@ public class Scene
         GameObject content = Make("mapContent", map);
         content.AddComponent<RectTransform>();
         // The inspector's zoom speed; the script's own default of 1e-08 is overridden by it.
-        content.AddComponent<TownZoom>().zoomSpeed = 1;
+        content.AddComponent<TownZoom>();
         GameObject townButton = Make("townButton", content);
         // Maps are square, 32 px a tile: 640 px wide is 20 tiles at 32 px, as TownInformationPopup
         // reads it; a bigger town shares the same rectangle.

@@ -63,6 +63,11 @@ public class GenerateRandomButton : MonoBehaviour
     public GameObject mapContent;
     public GameObject townTitleDisplay;
     public GameObject townTileDisplay;
+    /// <summary>
+    /// The map sprite that GenerateTown or UpdateTownDisplayOnLoad made last. It and its texture
+    /// are destroyed when the next map replaces it.
+    /// </summary>
+    Sprite townMapSprite;
 
     public GameObject generateButton;
 
@@ -423,9 +428,9 @@ public class GenerateRandomButton : MonoBehaviour
             }
         }
 
-        // Second pass packs the ticked toggles into an exact-size array. At least one race must be
-        // ticked: with none, the array is empty and the index on the next call fails.
-        Toggle[] seededToggles = new Toggle[seed];
+        // Second pass packs the ticked toggles into an exact-size array. With none ticked, every
+        // race is in the pool.
+        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
         int indexSeed = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
@@ -447,8 +452,8 @@ public class GenerateRandomButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Same ticked-race pool as the NPC path, using the merchant panel's toggles. At least one must
-    /// be on.
+    /// Same ticked-race pool as the NPC path, using the merchant panel's toggles; none ticked is
+    /// every race.
     /// </summary>
     public void OnCustomMerchantGenerateButtonPressed()
     {
@@ -468,7 +473,7 @@ public class GenerateRandomButton : MonoBehaviour
             }
         }
 
-        Toggle[] seededToggles = new Toggle[seed];
+        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
         int indexSeed = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
@@ -503,7 +508,7 @@ public class GenerateRandomButton : MonoBehaviour
             }
         }
 
-        Toggle[] seededToggles = new Toggle[seed];
+        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
         int indexSeed = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
@@ -1030,8 +1035,9 @@ public class GenerateRandomButton : MonoBehaviour
             mainRoadCount++;
         }
 
-        // Each main road picks a fresh line in the same middle-half band as the river.
-        for (x = 0; x < mainRoadCount; x++)
+        // Each main road picks a fresh line in the same middle-half band as the river. The roads
+        // keep their own count, as a horizontal road's tiles are walked with x.
+        for (int mainRoadNumber = 0; mainRoadNumber < mainRoadCount; mainRoadNumber++)
         {
             mainRoadLoc1 = (Managers.Town.GetTownIcons().GetLength(0) / 4) + (UnityEngine.Random.Range(0, Managers.Town.GetTownIcons().GetLength(0) / 2));
             mainRoadLoc2 = (Managers.Town.GetTownIcons().GetLength(0) / 4) + (UnityEngine.Random.Range(0, Managers.Town.GetTownIcons().GetLength(0) / 2));
@@ -1584,7 +1590,7 @@ public class GenerateRandomButton : MonoBehaviour
                             {
                                 case "Farming": Managers.Town.SetTownTile(x, y, "Food Preperation Facility"); break;
                                 case "Mining":
-                                    switch (UnityEngine.Random.Range(1, 4))
+                                    switch (UnityEngine.Random.Range(1, 5))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Smelter"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "Jeweler"); break;
@@ -1595,7 +1601,7 @@ public class GenerateRandomButton : MonoBehaviour
                                 case "Trading": Managers.Town.SetTownTile(x, y, "Flea Market"); break;
                                 case "Hunting and Trapping": Managers.Town.SetTownTile(x, y, "Tannery"); break;
                                 case "Luxury Goods":
-                                    switch (UnityEngine.Random.Range(1, 8))
+                                    switch (UnityEngine.Random.Range(1, 9))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Winery"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "Jeweler"); break;
@@ -1609,7 +1615,7 @@ public class GenerateRandomButton : MonoBehaviour
                                     break;
                                 case "Specialty Foods": Managers.Town.SetTownTile(x, y, "Food Preperation Facility"); break;
                                 case "Education":
-                                    switch (UnityEngine.Random.Range(1, 7))
+                                    switch (UnityEngine.Random.Range(1, 8))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Academy"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "University"); break;
@@ -1621,7 +1627,7 @@ public class GenerateRandomButton : MonoBehaviour
                                     }
                                     break;
                                 case "Tourism":
-                                    switch (UnityEngine.Random.Range(1, 5))
+                                    switch (UnityEngine.Random.Range(1, 6))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Museum"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "Zoo"); break;
@@ -1636,7 +1642,7 @@ public class GenerateRandomButton : MonoBehaviour
                                 case "Medical Services": Managers.Town.SetTownTile(x, y, "Hospital"); break;
                                 case "Transportation": Managers.Town.SetTownTile(x, y, "Travel Agency"); break;
                                 case "Cosmetology":
-                                    if (UnityEngine.Random.Range(0, 1) == 0)
+                                    if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
                                         Managers.Town.SetTownTile(x, y, "Stylist");
                                     }
@@ -1648,7 +1654,7 @@ public class GenerateRandomButton : MonoBehaviour
                                 case "Real Estate": Managers.Town.SetTownTile(x, y, "Real Estate Office"); break;
                                 case "Security Services": Managers.Town.SetTownTile(x, y, "Private Securit Firm"); break;
                                 case "Magic":
-                                    switch (UnityEngine.Random.Range(1, 5))
+                                    switch (UnityEngine.Random.Range(1, 6))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Magic Potion Brewer"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "Managerie of Magical Creatures"); break;
@@ -1666,7 +1672,7 @@ public class GenerateRandomButton : MonoBehaviour
                             {
                                 case "Farming": Managers.Town.SetTownTile(x, y, "Grain Silo"); break;
                                 case "Mining":
-                                    switch (UnityEngine.Random.Range(1, 6))
+                                    switch (UnityEngine.Random.Range(1, 7))
                                     {
                                         case 1: Managers.Town.SetTownTile(x, y, "Iron Ore Warehouse"); break;
                                         case 2: Managers.Town.SetTownTile(x, y, "Copper Ore Warehouse"); break;
@@ -1771,7 +1777,7 @@ public class GenerateRandomButton : MonoBehaviour
                             Managers.Town.SetTownTile(x, y, "Entertainment Area");
                             Managers.Town.SetTownIcon(x, y, "entertainmentIcon");
                         }
-                        else if (random2 <= 100)
+                        else
                         {
                             // Same in-range and four-Grass rule as the grand temple, this time for
                             // a 2x2 coliseum. Otherwise it falls back to a one-tile entertainment
@@ -2088,7 +2094,7 @@ public class GenerateRandomButton : MonoBehaviour
                 }
             }
             // With no gates found, the guards are still split across two slots. Those slots keep
-            // coordinates 0,0.
+            // coordinates 0,0, which are no gate, so the roster pass below leaves them.
             if (gateCount < 1)
             {
                 gateCount = 2;
@@ -2319,9 +2325,9 @@ public class GenerateRandomButton : MonoBehaviour
                 }
             }
 
-            // Gate tiles swap their "Gate" text for the guard roster. Nothing after this point
-            // looks for "Gate".
-            for (x = 0; x < gateCount; x++)
+            // Gate tiles, and only they, swap their "Gate" text for the guard roster. Nothing after
+            // this point looks for "Gate".
+            for (x = 0; x < gateCount && Managers.Town.GetTownTile(gateX[x], gateY[x]).Equals("Gate"); x++)
             {
                 string guardText = "Gate Guards:";
                 if (humanLawDivision[x] > 0)
@@ -2429,12 +2435,13 @@ public class GenerateRandomButton : MonoBehaviour
         // texture columns, and texture row 0 is the bottom.
         Texture2D townMap = new Texture2D(Managers.Town.GetTownTiles().GetLength(0) * 32, Managers.Town.GetTownTiles().GetLength(1) * 32, TextureFormat.RGBA32, false);
 
-        townButton.GetComponent<RectTransform>().localRotation = new Quaternion(0, 0, 0, 0);
+        townButton.GetComponent<RectTransform>().localRotation = Quaternion.identity;
         mapContent.transform.localScale = new Vector3(1, 1, 1);
 
         // The sprite wraps this texture before its pixels are written. Apply at the end pushes the
-        // finished pixels into the texture the sprite uses.
-        townButton.GetComponent<Image>().sprite = Sprite.Create(townMap, new Rect(0, 0, townMap.width, townMap.height), new Vector2(0.5f, 0.5f));
+        // finished pixels into the texture the sprite uses. The last map's sprite and texture go.
+        if (townMapSprite != null) { Destroy(townMapSprite.texture); Destroy(townMapSprite); }
+        townButton.GetComponent<Image>().sprite = townMapSprite = Sprite.Create(townMap, new Rect(0, 0, townMap.width, townMap.height), new Vector2(0.5f, 0.5f));
 
         for (x = 0; x < Managers.Town.GetTownTiles().GetLength(0); x++)
         {
@@ -4988,8 +4995,9 @@ public class GenerateRandomButton : MonoBehaviour
     {
         Texture2D tempTile = grassIcon;
         Texture2D townMap = new Texture2D(Managers.Town.GetTownTiles().GetLength(0) * 32, Managers.Town.GetTownTiles().GetLength(1) * 32, TextureFormat.RGBA32, false);
-        townButton.GetComponent<RectTransform>().localRotation = new Quaternion(0, 0, 0, 0);
-        townButton.GetComponent<Image>().sprite = Sprite.Create(townMap, new Rect(0, 0, townMap.width, townMap.height), new Vector2(0.5f, 0.5f));
+        townButton.GetComponent<RectTransform>().localRotation = Quaternion.identity;
+        if (townMapSprite != null) { Destroy(townMapSprite.texture); Destroy(townMapSprite); }
+        townButton.GetComponent<Image>().sprite = townMapSprite = Sprite.Create(townMap, new Rect(0, 0, townMap.width, townMap.height), new Vector2(0.5f, 0.5f));
 
         for (int x = 0; x < Managers.Town.GetTownTiles().GetLength(0); x++)
         {

@@ -49,15 +49,15 @@ public class Share : MonoBehaviour {
 
         townCamera.SetActive(true); // Activate the town camera
         Camera camera = townCamera.GetComponent<Camera>(); // Get the town camera component
-        // A 1:1 aspect makes the projection square whatever the camera's pixel size read below.
+        // A 1:1 aspect makes the projection square, and the capture below is square to match.
         camera.aspect = 1f; // Use a square aspect ratio
         // The capture scene shows the same town foreground as the screen; this must happen before
         // Render.
         townForegroundDest.GetComponent<Image>().sprite = townForegroundSource.GetComponent<Image>().sprite; // Sync foreground sprites
         int resWidth = camera.pixelWidth; // Get the resolution of the screenshot
-        int resHeight = camera.pixelHeight; // Get the resolution of the screenshot
-        // Sized to the camera's pixels with a 24-bit depth buffer, so ReadPixels below covers the
-        // whole texture.
+        int resHeight = resWidth; // Square, as the aspect above
+        // Sized to the camera's pixel width with a 24-bit depth buffer, so ReadPixels below
+        // covers the whole texture.
         RenderTexture renderTexture = new RenderTexture(resWidth, resHeight, 24);
         camera.targetTexture = renderTexture; // Change the target texture
         Texture2D screenShot = new Texture2D(resWidth, resHeight, TextureFormat.ARGB32, false);
@@ -73,10 +73,11 @@ public class Share : MonoBehaviour {
         ShareSheet _shareSheet = new ShareSheet(); // Open a share sheet window
         _shareSheet.Text = "Map of " + townNameDisplay.GetComponent<Text>().text; // Pass in the display text
         _shareSheet.AttachImage(screenShot); // Pass in the screenshot
-        NPBinding.UI.SetPopoverPoint(new Vector2(Screen.height / 2, Screen.width / 2));
+        NPBinding.UI.SetPopoverPoint(new Vector2(Screen.width / 2, Screen.height / 2));
         // FinishedSharing receives the result of the share.
         NPBinding.Sharing.ShowView(_shareSheet, FinishedSharing); // Show the share options
-        townCamera.SetActive(true); // Leave the town camera active
+        // As for the bounty, the pixels are already in screenShot.
+        townCamera.SetActive(false); // Deactivate the camera
 
     }
 
@@ -108,7 +109,7 @@ public class Share : MonoBehaviour {
         // The share text comes from the bounty board manager, not from a UI text field.
         _shareSheet.Text = "Bounty for " + Managers.BountyBoard.GetFinalName(); // Pass in the display text
         _shareSheet.AttachImage(screenShot); // Pass in the screenshot
-        NPBinding.UI.SetPopoverPoint(new Vector2(Screen.height / 2, Screen.width / 2));
+        NPBinding.UI.SetPopoverPoint(new Vector2(Screen.width / 2, Screen.height / 2));
         NPBinding.Sharing.ShowView(_shareSheet, FinishedSharing); // Show the share options
         // The pixels are already in screenShot, so the camera can be switched off once the sheet
         // is shown.

@@ -22,6 +22,7 @@ public class TownInformationPopup : MonoBehaviour {
     public Texture2D hightlight1x1Icon; // Highlight texture for a 1x1 location
     public Texture2D hightlight2x2Icon; // Highlight texture for a 2x2 location
     public Texture2D hightlight3x3Icon; // Highlight texture for a 3x3 location
+    private Sprite searchResultSprite; // Overlay sprite of the last search, destroyed by the next
 
     /// <summary>
     /// Responsible for Toggle on and off of the town information popup
@@ -100,8 +101,9 @@ public class TownInformationPopup : MonoBehaviour {
         searchResult.Apply();
         // The cleared sprite is assigned before the search, so an empty search just leaves a blank
         // overlay. The sprite shares searchResult, so later writes to the texture show once it is
-        // applied.
-        townSearchOverlay.GetComponent<Image>().sprite = Sprite.Create(searchResult, new Rect(0, 0, searchResult.width, searchResult.height), new Vector2(0.5f, 0.5f));
+        // applied. The last search's sprite and texture go.
+        if (searchResultSprite != null) { Destroy(searchResultSprite.texture); Destroy(searchResultSprite); }
+        townSearchOverlay.GetComponent<Image>().sprite = searchResultSprite = Sprite.Create(searchResult, new Rect(0, 0, searchResult.width, searchResult.height), new Vector2(0.5f, 0.5f));
 
         // If the search bar is not empty, perform the highlight
         if (!inputted.Equals(string.Empty)) {
@@ -171,7 +173,7 @@ public class TownInformationPopup : MonoBehaviour {
             searchResult.Apply(false);
 
             // Apply changes on object after setting the texture
-            townSearchOverlay.GetComponent<RectTransform>().localRotation = new Quaternion(0, 0, 0, 0);
+            townSearchOverlay.GetComponent<RectTransform>().localRotation = Quaternion.identity;
             // The overlay is drawn Simple with zero offsets and sits at the origin, so its 32 px
             // tiles line up with the map.
             townSearchOverlay.GetComponent<Image>().type = Image.Type.Simple;

@@ -7,7 +7,7 @@ public class TownZoom : MonoBehaviour {
     /// <summary>
     /// Scale changes by zoom × zoomSpeed per frame.
     /// </summary>
-    public float zoomSpeed = 1e-08f; // Multiplier applied to the pinch zoom
+    public float zoomSpeed = 1f; // Multiplier applied to the pinch zoom
 	
     /// <summary>
     /// Updates either each frame or upon pinching in to zoom

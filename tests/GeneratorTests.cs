@@ -86,6 +86,13 @@ public class GeneratorTests : SceneTest
         Press("OnCustomNPCGenerateButtonPressed");
         Assert.StartsWith("Male ", Page());
 
+        // No race ticked: any race.
+        Press("OnCustomButtonPressed");
+        Press("OnSelectNoneNPCRacesButtonPressed");
+        Press("OnCustomNPCGenerateButtonPressed");
+        Assert.Matches("^Male .+ named ", Page());
+        Assert.False(Shown("npcDisplay"));
+
         Press("OnCustomButtonPressed");
         Press("OnCustomDisplayCloseButtonPress");
         Assert.False(Shown("npcDisplay"));

@@ -106,9 +106,12 @@ public class TownTests : SceneTest
     {
         OpenTownDisplay();
         GenerateCustomTown("Village", "Random", "Hobbiton");
+        // The map is captured square, as the town camera projects it, on a screen of any shape.
+        scene.Find("townCamera").GetComponent<Camera>().pixelHeight = 768;
         Type("press actionbar OnMapShareButtonPress");
         Assert.Equal("Map of The Village Hobbiton", NPBinding.Sharing.lastShared.Text);
-        Assert.Equal(1024, NPBinding.Sharing.lastShared.Image.width);
+        Assert.Equal((1024, 1024), (NPBinding.Sharing.lastShared.Image.width, NPBinding.Sharing.lastShared.Image.height));
+        Assert.False(Shown("townCamera"));
         Assert.Contains("Share Result = CLOSED", log);
 
         log.Clear();
@@ -186,6 +189,22 @@ public class TownTests : SceneTest
         UnityEngine.Random.InitState(7);
         GenerateCustomTown("Village", "Elf", "Lothlorien");
         Assert.Equal(population, Text("townInformationText").Substring(Text("townInformationText").IndexOf("Population:")));
+        Assert.Empty(Engine.exceptions);
+    }
+
+    [Fact]
+    public void ACityWallHasAGateAtEachEndOfEveryMainRoad()
+    {
+        OpenTownDisplay();
+        for (int seed = 0; seed < 12; seed++)
+        {
+            UnityEngine.Random.InitState(seed);
+            GenerateCustomTown("City", "Human", "");
+            int gates = Managers.Town.GetTownTiles().Cast<string>().Count(tile => tile == "Gate" || tile.Contains("Gate Guards"));
+            // Two or three main roads cross the wall twice each; with no wall there is no gate, and
+            // no tile takes a gate's guards.
+            Assert.Contains(gates, Text("townInformationText").Contains(" no wall ") ? new[] { 0 } : new[] { 4, 6 });
+        }
         Assert.Empty(Engine.exceptions);
     }
 

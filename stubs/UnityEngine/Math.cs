@@ -95,6 +95,12 @@ namespace UnityEngine
             this.z = z;
             this.w = w;
         }
+
+        /// <summary>No rotation.</summary>
+        public static Quaternion identity
+        {
+            get { return new Quaternion(0, 0, 0, 1); }
+        }
     }
 
     public struct Rect
