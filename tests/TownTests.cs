@@ -175,6 +175,12 @@ public class TownTests : SceneTest
             Assert.DoesNotMatch(@"Total: 0$", Text("townInformationText"));
         }
         Assert.InRange(Managers.Town.GetTownTiles().GetLength(0), 15, 27);
+
+        // A truly neutral government (this seed's roll) has its deity too.
+        UnityEngine.Random.InitState(72);
+        GenerateCustomTown("Town", "Human", "");
+        Assert.Matches("</color> A neutral (?!good|evil)", Text("townInformationText"));
+        Assert.DoesNotContain("ERROR", Text("townInformationText"));
         Assert.Empty(Engine.exceptions);
     }
 
