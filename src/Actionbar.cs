@@ -257,7 +257,7 @@ public class Actionbar : MonoBehaviour
                     // GetLength(1) is the number of saved entries.
                     for (int i = 0; i < Managers.Player.GetAllSavedNPCs()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         newButton.GetComponentInChildren<Text>().text = Managers.Player.GetAllSavedNPCs()[Managers.Player.GetActiveWorld()][0, i];
                         newButton.name = string.Empty + i;
                         // The listener takes no index; the clicked button is found through the
@@ -274,7 +274,7 @@ public class Actionbar : MonoBehaviour
                 {
                     for (int i = 0; i < Managers.Player.GetAllSavedMerchants()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         newButton.GetComponentInChildren<Text>().text = Managers.Player.GetAllSavedMerchants()[Managers.Player.GetActiveWorld()][0, i];
                         newButton.name = string.Empty + i;
                         newButton.GetComponent<Button>().onClick.AddListener(() => LoadButtonClicked());
@@ -287,7 +287,7 @@ public class Actionbar : MonoBehaviour
                 {
                     for (int i = 0; i < Managers.Player.GetAllSavedQuests()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         newButton.GetComponentInChildren<Text>().text = Managers.Player.GetAllSavedQuests()[Managers.Player.GetActiveWorld()][0, i];
                         newButton.name = string.Empty + i;
                         newButton.GetComponent<Button>().onClick.AddListener(() => LoadButtonClicked());
@@ -300,7 +300,7 @@ public class Actionbar : MonoBehaviour
                 {
                     for (int i = 0; i < Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         newButton.GetComponentInChildren<Text>().text = Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()][0, i];
                         newButton.name = string.Empty + i;
                         newButton.GetComponent<Button>().onClick.AddListener(() => LoadButtonClicked());
@@ -313,7 +313,7 @@ public class Actionbar : MonoBehaviour
                 {
                     for (int i = 0; i < Managers.Player.GetAllSavedEstablishments()[Managers.Player.GetActiveWorld()].GetLength(1); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         newButton.GetComponentInChildren<Text>().text = Managers.Player.GetAllSavedEstablishments()[Managers.Player.GetActiveWorld()][0, i];
                         newButton.name = string.Empty + i;
                         newButton.GetComponent<Button>().onClick.AddListener(() => LoadButtonClicked());
@@ -326,7 +326,7 @@ public class Actionbar : MonoBehaviour
                 {
                     for (int i = 0; i < Managers.Town.GetAllSavedTownNames()[Managers.Player.GetActiveWorld()].GetLength(0); i++)
                     {
-                        GameObject newButton = Instantiate(prefabButtonForLoadScreen) as GameObject;
+                        GameObject newButton = Instantiate(prefabButtonForLoadScreen);
                         // Town names are read with one index per entry, unlike the two-row arrays
                         // of the other generators.
                         newButton.GetComponentInChildren<Text>().text = Managers.Town.GetAllSavedTownNames()[Managers.Player.GetActiveWorld()][i];
