@@ -212,14 +212,14 @@ public class Actionbar : MonoBehaviour
             SetPortraitLoadButtonActive(true);
         }
         // Children are copied into an array first, and only then destroyed.
-        GameObject[] container = new GameObject[loadScreenScrollContainer.transform.childCount];
-        for (int i = 0; i < container.Length; i++)
+        GameObject[] children = new GameObject[loadScreenScrollContainer.transform.childCount];
+        for (int i = 0; i < children.Length; i++)
         {
-            container[i] = loadScreenScrollContainer.transform.GetChild(i).gameObject;
+            children[i] = loadScreenScrollContainer.transform.GetChild(i).gameObject;
         }
-        for (int i = 0; i < container.Length; i++)
+        for (int i = 0; i < children.Length; i++)
         {
-            Destroy(container[i]);
+            Destroy(children[i]);
         }
 
         // Hidden by LoadButtonPressed; turned back on here because every load, delete and cancel
@@ -391,13 +391,13 @@ public class Actionbar : MonoBehaviour
                         // Expects the seven-field layout written in SaveConfirmationButtonPressed,
                         // split on the commas not followed by a space; fewer parts throw when
                         // indexed, and a non-numeric seventh part makes int.Parse throw.
-                        string[] tempBounty = System.Text.RegularExpressions.Regex.Split(Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()][1, i], ",(?! )");
-                        bountyConditionText.GetComponent<Text>().text = tempBounty[0];
-                        bountyNameText.GetComponent<Text>().text = tempBounty[1];
-                        bountyWantedForText.GetComponent<Text>().text = tempBounty[2];
-                        bountyDescriptionText.GetComponent<Text>().text = tempBounty[3];
-                        bountyTurnInText.GetComponent<Text>().text = tempBounty[4];
-                        bountyPicHolder.GetComponent<Image>().sprite = Managers.BountyBoard.GetLoadedBountyPic(tempBounty[5], int.Parse(tempBounty[6]));
+                        string[] bountyFields = System.Text.RegularExpressions.Regex.Split(Managers.Player.GetAllSavedBounties()[Managers.Player.GetActiveWorld()][1, i], ",(?! )");
+                        bountyConditionText.GetComponent<Text>().text = bountyFields[0];
+                        bountyNameText.GetComponent<Text>().text = bountyFields[1];
+                        bountyWantedForText.GetComponent<Text>().text = bountyFields[2];
+                        bountyDescriptionText.GetComponent<Text>().text = bountyFields[3];
+                        bountyTurnInText.GetComponent<Text>().text = bountyFields[4];
+                        bountyPicHolder.GetComponent<Image>().sprite = Managers.BountyBoard.GetLoadedBountyPic(bountyFields[5], int.Parse(bountyFields[6]));
                         // The poster is hidden until something is generated; a loaded bounty shows it too.
                         bountyBoardUI.SetActive(true);
                         break;
