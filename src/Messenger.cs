@@ -52,7 +52,7 @@ public static class Messenger {
 		MessengerInternal.OnBroadcasting(eventType, mode);
 		// Select is lazy, so each handler runs and its result reaches returnCall before the next
 		// handler is called. An exception in returnCall stops the handlers after it.
-		foreach (var result in MessengerInternal.GetInvocationList<Func<TReturn>>(eventType).Select( del => del() ).Cast<TReturn>()) {
+		foreach (var result in MessengerInternal.GetInvocationList<Func<TReturn>>(eventType).Select( del => del() )) {
 			returnCall(result);
 		}
 	}
@@ -98,7 +98,7 @@ public static class Messenger<T> {
 	}
 	public static void Broadcast<TReturn>(string eventType, T arg1, Action<TReturn> returnCall, MessengerMode mode) {
 		MessengerInternal.OnBroadcasting(eventType, mode);
-		foreach (var result in MessengerInternal.GetInvocationList<Func<T, TReturn>>(eventType).Select( del => del(arg1) ).Cast<TReturn>()) {
+		foreach (var result in MessengerInternal.GetInvocationList<Func<T, TReturn>>(eventType).Select( del => del(arg1) )) {
 			returnCall(result);
 		}
 	}
@@ -144,7 +144,7 @@ public static class Messenger<T, U> {
 	}
 	public static void Broadcast<TReturn>(string eventType, T arg1, U arg2, Action<TReturn> returnCall, MessengerMode mode) {
 		MessengerInternal.OnBroadcasting(eventType, mode);
-		foreach (var result in MessengerInternal.GetInvocationList<Func<T, U, TReturn>>(eventType).Select( del => del(arg1, arg2) ).Cast<TReturn>()) {
+		foreach (var result in MessengerInternal.GetInvocationList<Func<T, U, TReturn>>(eventType).Select( del => del(arg1, arg2) )) {
 			returnCall(result);
 		}
 	}
