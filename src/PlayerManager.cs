@@ -1356,7 +1356,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// Same append as SetSavedNPC, for merchants. It accepts a null slot, grows by one column,
     /// copies both rows of every old column and then saves the game state.
     /// </summary>
-    public void SetSavedMerchant(string npcName, string npcToSave)
+    public void SetSavedMerchant(string merchantName, string merchantToSave)
     {
         string[,] tempSaved = savedMerchants[GetActiveWorld()];
 
@@ -1380,8 +1380,8 @@ public class PlayerManager : MonoBehaviour, IGameManager
             }
         }
 
-        savedMerchants[GetActiveWorld()][0, savedMerchants[GetActiveWorld()].GetLength(1) - 1] = npcName;
-        savedMerchants[GetActiveWorld()][1, savedMerchants[GetActiveWorld()].GetLength(1) - 1] = npcToSave;
+        savedMerchants[GetActiveWorld()][0, savedMerchants[GetActiveWorld()].GetLength(1) - 1] = merchantName;
+        savedMerchants[GetActiveWorld()][1, savedMerchants[GetActiveWorld()].GetLength(1) - 1] = merchantToSave;
 
         Managers.Data.SaveGameState();
     }
@@ -1409,7 +1409,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// Same append as SetSavedNPC, for establishments. It accepts a null slot, grows by one column
     /// and then saves the game state.
     /// </summary>
-    public void SetSavedEstablishment(string npcName, string npcToSave)
+    public void SetSavedEstablishment(string establishmentName, string establishmentToSave)
     {
         string[,] tempSaved = savedEstablishments[GetActiveWorld()];
 
@@ -1433,8 +1433,8 @@ public class PlayerManager : MonoBehaviour, IGameManager
             }
         }
 
-        savedEstablishments[GetActiveWorld()][0, savedEstablishments[GetActiveWorld()].GetLength(1) - 1] = npcName;
-        savedEstablishments[GetActiveWorld()][1, savedEstablishments[GetActiveWorld()].GetLength(1) - 1] = npcToSave;
+        savedEstablishments[GetActiveWorld()][0, savedEstablishments[GetActiveWorld()].GetLength(1) - 1] = establishmentName;
+        savedEstablishments[GetActiveWorld()][1, savedEstablishments[GetActiveWorld()].GetLength(1) - 1] = establishmentToSave;
 
         Managers.Data.SaveGameState();
     }
@@ -1462,7 +1462,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// Same append as SetSavedNPC, for quests. It accepts a null slot, grows by one column and then
     /// saves the game state.
     /// </summary>
-    public void SetSavedQuest(string npcName, string npcToSave)
+    public void SetSavedQuest(string questName, string questToSave)
     {
         string[,] tempSaved = savedQuests[GetActiveWorld()];
 
@@ -1486,8 +1486,8 @@ public class PlayerManager : MonoBehaviour, IGameManager
             }
         }
 
-        savedQuests[GetActiveWorld()][0, savedQuests[GetActiveWorld()].GetLength(1) - 1] = npcName;
-        savedQuests[GetActiveWorld()][1, savedQuests[GetActiveWorld()].GetLength(1) - 1] = npcToSave;
+        savedQuests[GetActiveWorld()][0, savedQuests[GetActiveWorld()].GetLength(1) - 1] = questName;
+        savedQuests[GetActiveWorld()][1, savedQuests[GetActiveWorld()].GetLength(1) - 1] = questToSave;
 
         Managers.Data.SaveGameState();
     }
@@ -1515,7 +1515,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// Same append as SetSavedNPC, for bounties. It accepts a null slot, grows by one column and
     /// then saves the game state.
     /// </summary>
-    public void SetSavedBounty(string npcName, string npcToSave)
+    public void SetSavedBounty(string bountyName, string bountyToSave)
     {
         string[,] tempSaved = savedBounties[GetActiveWorld()];
 
@@ -1539,8 +1539,8 @@ public class PlayerManager : MonoBehaviour, IGameManager
             }
         }
 
-        savedBounties[GetActiveWorld()][0, savedBounties[GetActiveWorld()].GetLength(1) - 1] = npcName;
-        savedBounties[GetActiveWorld()][1, savedBounties[GetActiveWorld()].GetLength(1) - 1] = npcToSave;
+        savedBounties[GetActiveWorld()][0, savedBounties[GetActiveWorld()].GetLength(1) - 1] = bountyName;
+        savedBounties[GetActiveWorld()][1, savedBounties[GetActiveWorld()].GetLength(1) - 1] = bountyToSave;
 
         Managers.Data.SaveGameState();
     }
