@@ -337,18 +337,18 @@ public class PlayerManager : MonoBehaviour, IGameManager
     /// </summary>
     public void UpdateCrateNames()
     {
-        GameObject[] cratesNames = new GameObject[6];
+        GameObject[] crates = new GameObject[6];
 
-        cratesNames[0] = crate0;
-        cratesNames[1] = crate1;
-        cratesNames[2] = crate2;
-        cratesNames[3] = crate3;
-        cratesNames[4] = crate4;
-        cratesNames[5] = crate5;
+        crates[0] = crate0;
+        crates[1] = crate1;
+        crates[2] = crate2;
+        crates[3] = crate3;
+        crates[4] = crate4;
+        crates[5] = crate5;
 
         for (int x = 0; x < 6; x++)
         {
-            TextMesh crateNameText = (TextMesh)cratesNames[x].GetComponent(typeof(TextMesh));
+            TextMesh crateNameText = (TextMesh)crates[x].GetComponent(typeof(TextMesh));
             crateNameText.text = worldNames[x];
         }
     }
