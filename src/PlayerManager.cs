@@ -348,7 +348,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
 
         for (int x = 0; x < 6; x++)
         {
-            TextMesh crateNameText = (TextMesh)crates[x].GetComponent(typeof(TextMesh));
+            TextMesh crateNameText = crates[x].GetComponent<TextMesh>();
             crateNameText.text = worldNames[x];
         }
     }
