@@ -316,7 +316,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
         // GetLocation returns this value until SetLocation is called.
         location = "Shelf"; 
 
-        for (int x = 0; x < 6; x++)
+        for (int x = 0; x < worldNames.Length; x++)
         {
             worldNames[x] = string.Empty;
             worldSetting[x] = string.Empty;
@@ -346,7 +346,7 @@ public class PlayerManager : MonoBehaviour, IGameManager
         crates[4] = crate4;
         crates[5] = crate5;
 
-        for (int x = 0; x < 6; x++)
+        for (int x = 0; x < crates.Length; x++)
         {
             TextMesh crateNameText = crates[x].GetComponent<TextMesh>();
             crateNameText.text = worldNames[x];
