@@ -9,12 +9,12 @@ public static class ToggleGroupExtension {
     /// <summary>
     /// Get the active toggle for a toggle group
     /// </summary>
-    /// <param name="aGroup">The toggle group to get the active toggle from</param>
+    /// <param name="toggleGroup">The toggle group to get the active toggle from</param>
     /// <returns>The Active toggle in the group</returns>
-    public static Toggle GetActive(this ToggleGroup aGroup)
+    public static Toggle GetActive(this ToggleGroup toggleGroup)
     {
         // Returns null when no toggle is on. If several are on, the first one enumerated is
         // returned.
-        return aGroup.ActiveToggles().FirstOrDefault();
+        return toggleGroup.ActiveToggles().FirstOrDefault();
     }
 }
