@@ -415,7 +415,7 @@ public class GenerateRandomButton : MonoBehaviour
 
         Text textDisplayTextComponent = textDisplay.GetComponent<Text>();
 
-        int seed = 0;
+        int tickedCount = 0;
 
         // The order here only fixes index positions in the pool. Each ticked race has an equal
         // chance.
@@ -424,26 +424,26 @@ public class GenerateRandomButton : MonoBehaviour
         {
             if (toggles[i].isOn)
             {
-                seed++;
+                tickedCount++;
             }
         }
 
         // Second pass packs the ticked toggles into an exact-size array. With none ticked, every
         // race is in the pool.
-        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
-        int indexSeed = 0;
+        Toggle[] racePool = tickedCount == 0 ? toggles : new Toggle[tickedCount];
+        int poolIndex = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
             if (toggles[i].isOn)
             {
-                seededToggles[indexSeed] = toggles[i];
-                indexSeed++;
+                racePool[poolIndex] = toggles[i];
+                poolIndex++;
             }
         }
 
         // The race and gender arguments are the labels of the toggles' child Text components, so
         // the label text is what the NPC manager receives.
-        Managers.NPC.GenerateNPC(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Random", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), seededToggles[UnityEngine.Random.Range(0, seededToggles.Length)].GetComponentInChildren<Text>().text, npcGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
+        Managers.NPC.GenerateNPC(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Random", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), racePool[UnityEngine.Random.Range(0, racePool.Length)].GetComponentInChildren<Text>().text, npcGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
         textDisplayTextComponent.text = Managers.NPC.GetNPC();
         npcDisplay.SetActive(false);
         // Restores the main generate button, which the NPC panel flow expects to be visible again
@@ -462,29 +462,29 @@ public class GenerateRandomButton : MonoBehaviour
 
         Text textDisplayTextComponent = textDisplay.GetComponent<Text>();
 
-        int seed = 0;
+        int tickedCount = 0;
 
         Toggle[] toggles = new Toggle[] { customMerchantHumanToggle, customMerchantHalfElfToggle, customMerchantHalfOrcToggle, customMerchantHighElfToggle, customMerchantWoodElfToggle, customMerchantDarkElfToggle, customMerchantHillDwarfToggle, customMerchantMountainDwarfToggle, customMerchantRockGnomeToggle, customMerchantForestGnomeToggle, customMerchantStoutHalflingToggle, customMerchantLightfootHalflingToggle, customMerchantTieflingToggle, customMerchantDragonbornToggle };
         for (int i = 0; i < toggles.Length; i++)
         {
             if (toggles[i].isOn)
             {
-                seed++;
+                tickedCount++;
             }
         }
 
-        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
-        int indexSeed = 0;
+        Toggle[] racePool = tickedCount == 0 ? toggles : new Toggle[tickedCount];
+        int poolIndex = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
             if (toggles[i].isOn)
             {
-                seededToggles[indexSeed] = toggles[i];
-                indexSeed++;
+                racePool[poolIndex] = toggles[i];
+                poolIndex++;
             }
         }
 
-        Managers.Merchant.GenerateMerchant(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Random", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), seededToggles[UnityEngine.Random.Range(0, seededToggles.Length)].GetComponentInChildren<Text>().text, customMerchantGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
+        Managers.Merchant.GenerateMerchant(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Random", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), racePool[UnityEngine.Random.Range(0, racePool.Length)].GetComponentInChildren<Text>().text, customMerchantGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
         textDisplayTextComponent.text = Managers.Merchant.GetMerchant();
         customMerchantDisplay.SetActive(false);
     }
@@ -497,29 +497,29 @@ public class GenerateRandomButton : MonoBehaviour
         audioControllerScript.PlayMainMenuPaperFlipSound();
         audioControllerScript.PlayWritingSoundPortrait();
 
-        int seed = 0;
+        int tickedCount = 0;
 
         Toggle[] toggles = new Toggle[] { customBountyHumanToggle, customBountyHalfElfToggle, customBountyHalfOrcToggle, customBountyHighElfToggle, customBountyWoodElfToggle, customBountyDarkElfToggle, customBountyHillDwarfToggle, customBountyMountainDwarfToggle, customBountyRockGnomeToggle, customBountyForestGnomeToggle, customBountyStoutHalflingToggle, customBountyLightfootHalflingToggle, customBountyTieflingToggle, customBountyDragonbornToggle };
         for (int i = 0; i < toggles.Length; i++)
         {
             if (toggles[i].isOn)
             {
-                seed++;
+                tickedCount++;
             }
         }
 
-        Toggle[] seededToggles = seed == 0 ? toggles : new Toggle[seed];
-        int indexSeed = 0;
+        Toggle[] racePool = tickedCount == 0 ? toggles : new Toggle[tickedCount];
+        int poolIndex = 0;
         for (int i = 0; i < toggles.Length; i++)
         {
             if (toggles[i].isOn)
             {
-                seededToggles[indexSeed] = toggles[i];
-                indexSeed++;
+                racePool[poolIndex] = toggles[i];
+                poolIndex++;
             }
         }
 
-        Managers.BountyBoard.GenerateBountyBoard(customBountyConditionToggleGroup.GetActive().GetComponentInChildren<Text>().text, seededToggles[UnityEngine.Random.Range(0, seededToggles.Length)].GetComponentInChildren<Text>().text, customBountyGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
+        Managers.BountyBoard.GenerateBountyBoard(customBountyConditionToggleGroup.GetActive().GetComponentInChildren<Text>().text, racePool[UnityEngine.Random.Range(0, racePool.Length)].GetComponentInChildren<Text>().text, customBountyGenderToggleGroup.GetActive().GetComponentInChildren<Text>().text);
 
         // Only the on-screen poster is refreshed here. The share copy keeps whatever was written
         // by the last random bounty. The poster is hidden until something is generated.
