@@ -4434,106 +4434,105 @@ public class GenerateRandomButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Four independent counts of 0..3 items each. seed2 is banned goods (goodType1..3), seed3 is
-    /// sanctioned goods (actionType1..3), seed4 is banned acts (actionType11..33) and seed5 is
-    /// sanctioned acts (goodType11..33).
+    /// Four independent counts of 0..3 items each, for banned goods, sanctioned goods, banned acts
+    /// and sanctioned acts.
     /// </summary>
     public string getLaw()
     {
         int seed = 0;
-        int seed2 = 0;
-        int seed3 = 0;
-        int seed4 = 0;
-        int seed5 = 0;
+        int bannedGoodsCount = 0;
+        int sanctionedGoodsCount = 0;
+        int bannedActsCount = 0;
+        int sanctionedActsCount = 0;
 
         string legality = string.Empty;
-        string goodType1 = string.Empty;
-        string goodType2 = string.Empty;
-        string goodType3 = string.Empty;
-        string actionType1 = string.Empty;
-        string actionType2 = string.Empty;
-        string actionType3 = string.Empty;
-        string goodTitle = string.Empty;
-        string goodType11 = string.Empty;
-        string goodType22 = string.Empty;
-        string goodType33 = string.Empty;
-        string actionType11 = string.Empty;
-        string actionType22 = string.Empty;
-        string actionType33 = string.Empty;
+        string bannedGood1 = string.Empty;
+        string bannedGood2 = string.Empty;
+        string bannedGood3 = string.Empty;
+        string sanctionedGood1 = string.Empty;
+        string sanctionedGood2 = string.Empty;
+        string sanctionedGood3 = string.Empty;
+        string lawText = string.Empty;
+        string sanctionedAct1 = string.Empty;
+        string sanctionedAct2 = string.Empty;
+        string sanctionedAct3 = string.Empty;
+        string bannedAct1 = string.Empty;
+        string bannedAct2 = string.Empty;
+        string bannedAct3 = string.Empty;
 
         seed = UnityEngine.Random.Range(0, 100) + 1;
         if (seed <= 20)
         {
-            seed2 = 0;
+            bannedGoodsCount = 0;
         }
         else if (seed <= 70)
         {
-            seed2 = 1;
+            bannedGoodsCount = 1;
         }
         else if (seed <= 90)
         {
-            seed2 = 2;
+            bannedGoodsCount = 2;
         }
         else
         {
-            seed2 = 3;
+            bannedGoodsCount = 3;
         }
 
         seed = UnityEngine.Random.Range(0, 100) + 1;
         if (seed <= 20)
         {
-            seed3 = 0;
+            sanctionedGoodsCount = 0;
         }
         else if (seed <= 70)
         {
-            seed3 = 1;
+            sanctionedGoodsCount = 1;
         }
         else if (seed <= 90)
         {
-            seed3 = 2;
+            sanctionedGoodsCount = 2;
         }
         else
         {
-            seed3 = 3;
+            sanctionedGoodsCount = 3;
         }
 
         seed = UnityEngine.Random.Range(0, 100) + 1;
         if (seed <= 80)
         {
-            seed4 = 0;
+            bannedActsCount = 0;
         }
         else if (seed <= 92)
         {
-            seed4 = 1;
+            bannedActsCount = 1;
         }
         else if (seed <= 99)
         {
-            seed4 = 2;
+            bannedActsCount = 2;
         }
         else
         {
-            seed4 = 3;
+            bannedActsCount = 3;
         }
 
         seed = UnityEngine.Random.Range(0, 100) + 1;
         if (seed <= 80)
         {
-            seed5 = 0;
+            sanctionedActsCount = 0;
         }
         else if (seed <= 92)
         {
-            seed5 = 1;
+            sanctionedActsCount = 1;
         }
         else if (seed <= 99)
         {
-            seed5 = 2;
+            sanctionedActsCount = 2;
         }
         else
         {
-            seed5 = 3;
+            sanctionedActsCount = 3;
         }
 
-        for (int x = 0; x < seed2; x++)
+        for (int x = 0; x < bannedGoodsCount; x++)
         {
             seed = UnityEngine.Random.Range(0, 100) + 1;
             if (seed <= 3)
@@ -4611,19 +4610,19 @@ public class GenerateRandomButton : MonoBehaviour
 
             if (x == 0)
             {
-                goodType1 = legality;
+                bannedGood1 = legality;
             }
             if (x == 1)
             {
-                goodType2 = legality;
+                bannedGood2 = legality;
             }
             if (x == 2)
             {
-                goodType3 = legality;
+                bannedGood3 = legality;
             }
         }
 
-        for (int x = 0; x < seed3; x++)
+        for (int x = 0; x < sanctionedGoodsCount; x++)
         {
             seed = UnityEngine.Random.Range(0, 100) + 1;
             if (seed <= 8)
@@ -4701,19 +4700,19 @@ public class GenerateRandomButton : MonoBehaviour
 
             if (x == 0)
             {
-                actionType1 = legality;
+                sanctionedGood1 = legality;
             }
             if (x == 1)
             {
-                actionType2 = legality;
+                sanctionedGood2 = legality;
             }
             if (x == 2)
             {
-                actionType3 = legality;
+                sanctionedGood3 = legality;
             }
         }
 
-        for (int x = 0; x < seed4; x++)
+        for (int x = 0; x < bannedActsCount; x++)
         {
             seed = UnityEngine.Random.Range(0, 100) + 1;
             if (seed <= 15)
@@ -4763,19 +4762,19 @@ public class GenerateRandomButton : MonoBehaviour
 
             if (x == 0)
             {
-                actionType11 = legality;
+                bannedAct1 = legality;
             }
             if (x == 1)
             {
-                actionType22 = legality;
+                bannedAct2 = legality;
             }
             if (x == 2)
             {
-                actionType33 = legality;
+                bannedAct3 = legality;
             }
         }
 
-        for (int x = 0; x < seed5; x++)
+        for (int x = 0; x < sanctionedActsCount; x++)
         {
             seed = UnityEngine.Random.Range(0, 100) + 1;
             if (seed <= 4)
@@ -4825,82 +4824,82 @@ public class GenerateRandomButton : MonoBehaviour
 
             if (x == 0)
             {
-                goodType11 = legality;
+                sanctionedAct1 = legality;
             }
             if (x == 1)
             {
-                goodType22 = legality;
+                sanctionedAct2 = legality;
             }
             if (x == 2)
             {
-                goodType33 = legality;
+                sanctionedAct3 = legality;
             }
         }
 
         // With all four counts at 0, there is no Laws section at all, not even the leading blank
         // lines.
-        if (seed2 == 0 && seed3 == 0 && seed4 == 0 && seed5 == 0)
+        if (bannedGoodsCount == 0 && sanctionedGoodsCount == 0 && bannedActsCount == 0 && sanctionedActsCount == 0)
         {
             return string.Empty;
         }
 
-        goodTitle = string.Empty;
+        lawText = string.Empty;
 
-        if (seed2 == 1)
+        if (bannedGoodsCount == 1)
         {
-            goodTitle += "<color=black><b>Banned Goods:</b></color> " + goodType1 + "\n";
+            lawText += "<color=black><b>Banned Goods:</b></color> " + bannedGood1 + "\n";
         }
-        else if (seed2 == 2)
+        else if (bannedGoodsCount == 2)
         {
-            goodTitle += "<color=black><b>Banned Goods:</b></color> " + goodType1 + " and " + goodType2 + "\n";
+            lawText += "<color=black><b>Banned Goods:</b></color> " + bannedGood1 + " and " + bannedGood2 + "\n";
         }
-        else if (seed2 == 3)
+        else if (bannedGoodsCount == 3)
         {
-            goodTitle += "<color=black><b>Banned Goods:</b></color> " + goodType1 + ", " + goodType2 + " and " + goodType3 + "\n";
-        }
-
-        if (seed4 == 1)
-        {
-            goodTitle += "<color=black><b>Banned Acts:</b></color> " + actionType11 + "\n";
-        }
-        else if (seed4 == 2)
-        {
-            goodTitle += "<color=black><b>Banned Acts:</b></color> " + actionType11 + " and " + actionType22 + "\n";
-        }
-        else if (seed4 == 3)
-        {
-            goodTitle += "<color=black><b>Banned Acts:</b></color> " + actionType11 + ", " + actionType22 + " and " + actionType33 + "\n";
+            lawText += "<color=black><b>Banned Goods:</b></color> " + bannedGood1 + ", " + bannedGood2 + " and " + bannedGood3 + "\n";
         }
 
-        if (seed3 == 1)
+        if (bannedActsCount == 1)
         {
-            goodTitle += "<color=black><b>Sanctioned Goods:</b></color> " + actionType1 + "\n";
+            lawText += "<color=black><b>Banned Acts:</b></color> " + bannedAct1 + "\n";
         }
-        else if (seed3 == 2)
+        else if (bannedActsCount == 2)
         {
-            goodTitle += "<color=black><b>Sanctioned Goods:</b></color> " + actionType1 + " and " + actionType2 + "\n";
+            lawText += "<color=black><b>Banned Acts:</b></color> " + bannedAct1 + " and " + bannedAct2 + "\n";
         }
-        else if (seed3 == 3)
+        else if (bannedActsCount == 3)
         {
-            goodTitle += "<color=black><b>Sanctioned Goods:</b></color> " + actionType1 + ", " + actionType2 + " and " + actionType3 + "\n";
-        }
-
-        if (seed5 == 1)
-        {
-            goodTitle += "<color=black><b>Sanctioned Acts:</b></color> " + goodType11 + "\n";
-        }
-        else if (seed5 == 2)
-        {
-            goodTitle += "<color=black><b>Sanctioned Acts:</b></color> " + goodType11 + " and " + goodType22 + "\n";
-        }
-        else if (seed5 == 3)
-        {
-            goodTitle += "<color=black><b>Sanctioned Acts:</b></color> " + goodType11 + ", " + goodType22 + " and " + goodType33 + "\n";
+            lawText += "<color=black><b>Banned Acts:</b></color> " + bannedAct1 + ", " + bannedAct2 + " and " + bannedAct3 + "\n";
         }
 
-        goodTitle = "\n\n" + goodTitle;
+        if (sanctionedGoodsCount == 1)
+        {
+            lawText += "<color=black><b>Sanctioned Goods:</b></color> " + sanctionedGood1 + "\n";
+        }
+        else if (sanctionedGoodsCount == 2)
+        {
+            lawText += "<color=black><b>Sanctioned Goods:</b></color> " + sanctionedGood1 + " and " + sanctionedGood2 + "\n";
+        }
+        else if (sanctionedGoodsCount == 3)
+        {
+            lawText += "<color=black><b>Sanctioned Goods:</b></color> " + sanctionedGood1 + ", " + sanctionedGood2 + " and " + sanctionedGood3 + "\n";
+        }
 
-        return goodTitle;
+        if (sanctionedActsCount == 1)
+        {
+            lawText += "<color=black><b>Sanctioned Acts:</b></color> " + sanctionedAct1 + "\n";
+        }
+        else if (sanctionedActsCount == 2)
+        {
+            lawText += "<color=black><b>Sanctioned Acts:</b></color> " + sanctionedAct1 + " and " + sanctionedAct2 + "\n";
+        }
+        else if (sanctionedActsCount == 3)
+        {
+            lawText += "<color=black><b>Sanctioned Acts:</b></color> " + sanctionedAct1 + ", " + sanctionedAct2 + " and " + sanctionedAct3 + "\n";
+        }
+
+        lawText = "\n\n" + lawText;
+
+        return lawText;
     }
 
     /// <summary>
