@@ -1522,21 +1522,21 @@ public class GenerateRandomButton : MonoBehaviour
                     {
                         // Size shifts the roll: a Village subtracts 20 (at most 79, so never a
                         // grand temple) and a City adds 20 (at least 21).
-                        int random2 = UnityEngine.Random.Range(1, 100);
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
                         if (townSize.Equals("Village"))
                         {
-                            random2 -= 20;
+                            kindSeed -= 20;
                         }
                         if (townSize.Equals("City"))
                         {
-                            random2 += 20;
+                            kindSeed += 20;
                         }
-                        if (random2 <= 50)
+                        if (kindSeed <= 50)
                         {
                             Managers.Town.SetTownTile(x, y, "Shrine of " + getDiety());
                             Managers.Town.SetTownIcon(x, y, "temple1x1Icon");
                         }
-                        else if (random2 <= 90)
+                        else if (kindSeed <= 90)
                         {
                             Managers.Town.SetTownTile(x, y, "Temple of " + getDiety());
                             Managers.Town.SetTownIcon(x, y, "temple1x1Icon");
@@ -1550,14 +1550,14 @@ public class GenerateRandomButton : MonoBehaviour
                             {
                                 if (Managers.Town.GetTownTile(x, y).Equals("Grass") && Managers.Town.GetTownTile(x + 1, y).Equals("Grass") && Managers.Town.GetTownTile(x, y + 1).Equals("Grass") && Managers.Town.GetTownTile(x + 1, y + 1).Equals("Grass"))
                                 {
-                                    string temp = "Grand Temple of " + getDiety();
-                                    Managers.Town.SetTownTile(x, y, temp);
+                                    string grandTempleName = "Grand Temple of " + getDiety();
+                                    Managers.Town.SetTownTile(x, y, grandTempleName);
                                     Managers.Town.SetTownIcon(x, y, "temple2x2Icon");
-                                    Managers.Town.SetTownTile(x + 1, y, temp);
+                                    Managers.Town.SetTownTile(x + 1, y, grandTempleName);
                                     Managers.Town.SetTownIcon(x + 1, y, "blank");
-                                    Managers.Town.SetTownTile(x, y + 1, temp);
+                                    Managers.Town.SetTownTile(x, y + 1, grandTempleName);
                                     Managers.Town.SetTownIcon(x, y + 1, "blank");
-                                    Managers.Town.SetTownTile(x + 1, y + 1, temp);
+                                    Managers.Town.SetTownTile(x + 1, y + 1, grandTempleName);
                                     Managers.Town.SetTownIcon(x + 1, y + 1, "blank");
                                 }
                                 else
@@ -1582,8 +1582,8 @@ public class GenerateRandomButton : MonoBehaviour
                     {
                         // About three quarters of industry plots get a producer icon; the rest
                         // become the industry's warehouse.
-                        int random2 = UnityEngine.Random.Range(1, 100);
-                        if (random2 <= 75)
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
+                        if (kindSeed <= 75)
                         {
                             Managers.Town.SetTownIcon(x, y, "industryIcon");
                             switch (industryText)
@@ -1707,20 +1707,20 @@ public class GenerateRandomButton : MonoBehaviour
                     }
                     else if (buildingSeed <= 86)
                     {
-                        int random2 = UnityEngine.Random.Range(1, 100);
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
                         if (townSize.Equals("Village"))
                         {
-                            random2 -= 20;
+                            kindSeed -= 20;
                         }
                         if (townSize.Equals("City"))
                         {
-                            random2 += 20;
+                            kindSeed += 20;
                         }
-                        if (random2 <= 50)
+                        if (kindSeed <= 50)
                         {
                             Managers.Town.SetTownTile(x, y, "School");
                         }
-                        else if (random2 <= 90)
+                        else if (kindSeed <= 90)
                         {
                             Managers.Town.SetTownTile(x, y, "Library");
                         }
@@ -1732,28 +1732,28 @@ public class GenerateRandomButton : MonoBehaviour
                     }
                     else if (buildingSeed <= 88)
                     {
-                        int random2 = UnityEngine.Random.Range(1, 100);
-                        if (random2 <= 10)
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
+                        if (kindSeed <= 10)
                         {
                             Managers.Town.SetTownTile(x, y, "Training Yard");
                             Managers.Town.SetTownIcon(x, y, "trainingYardIcon");
                         }
-                        else if (random2 <= 20)
+                        else if (kindSeed <= 20)
                         {
                             Managers.Town.SetTownTile(x, y, "Guardhouse");
                             Managers.Town.SetTownIcon(x, y, "guardhouseIcon");
                         }
-                        else if (random2 <= 40)
+                        else if (kindSeed <= 40)
                         {
                             Managers.Town.SetTownTile(x, y, "Armory");
                             Managers.Town.SetTownIcon(x, y, "armoryIcon");
                         }
-                        else if (random2 <= 50)
+                        else if (kindSeed <= 50)
                         {
                             Managers.Town.SetTownTile(x, y, "Barracks");
                             Managers.Town.SetTownIcon(x, y, "barracksIcon");
                         }
-                        else if (random2 <= 90)
+                        else if (kindSeed <= 90)
                         {
                             Managers.Town.SetTownTile(x, y, "Law Enforcement");
                             Managers.Town.SetTownIcon(x, y, "lawEnforcementIcon");
@@ -1766,13 +1766,13 @@ public class GenerateRandomButton : MonoBehaviour
                     }
                     else if (buildingSeed <= 89)
                     {
-                        int random2 = UnityEngine.Random.Range(1, 100);
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
                         if (townSize.Equals("Village"))
-                            random2 -= 20;
+                            kindSeed -= 20;
                         if (townSize.Equals("City"))
-                            random2 += 20;
+                            kindSeed += 20;
 
-                        if (random2 <= 90)
+                        if (kindSeed <= 90)
                         {
                             Managers.Town.SetTownTile(x, y, "Entertainment Area");
                             Managers.Town.SetTownIcon(x, y, "entertainmentIcon");
@@ -1812,47 +1812,47 @@ public class GenerateRandomButton : MonoBehaviour
                     {
                         // Size shifts the roll here too, pushing villages toward open plots and
                         // pens and cities toward ruins and trash heaps.
-                        int random2 = UnityEngine.Random.Range(1, 100);
+                        int kindSeed = UnityEngine.Random.Range(1, 100);
                         if (townSize.Equals("Village"))
                         {
-                            random2 -= 20;
+                            kindSeed -= 20;
                         }
                         else if (townSize.Equals("City"))
                         {
-                            random2 += 20;
+                            kindSeed += 20;
                         }
-                        if (random2 <= 20)
+                        if (kindSeed <= 20)
                         {
                             Managers.Town.SetTownTile(x, y, "Open Plot");
                         }
-                        else if (random2 <= 60)
+                        else if (kindSeed <= 60)
                         {
-                            int random3 = UnityEngine.Random.Range(1, 100);
-                            if (random3 <= 12)
+                            int penSeed = UnityEngine.Random.Range(1, 100);
+                            if (penSeed <= 12)
                             {
                                 Managers.Town.SetTownTile(x, y, "Pig Pen");
                             }
-                            else if (random3 <= 24)
+                            else if (penSeed <= 24)
                             {
                                 Managers.Town.SetTownTile(x, y, "Sheep Pen");
                             }
-                            else if (random3 <= 36)
+                            else if (penSeed <= 36)
                             {
                                 Managers.Town.SetTownTile(x, y, "Goat Pen");
                             }
-                            else if (random3 <= 48)
+                            else if (penSeed <= 48)
                             {
                                 Managers.Town.SetTownTile(x, y, "Geese Pen");
                             }
-                            else if (random3 <= 60)
+                            else if (penSeed <= 60)
                             {
                                 Managers.Town.SetTownTile(x, y, "Chicken Coop");
                             }
-                            else if (random3 <= 72)
+                            else if (penSeed <= 72)
                             {
                                 Managers.Town.SetTownTile(x, y, "Dog Kennel");
                             }
-                            else if (random3 <= 84)
+                            else if (penSeed <= 84)
                             {
                                 Managers.Town.SetTownTile(x, y, "Cow Enclosure");
                             }
@@ -1862,22 +1862,22 @@ public class GenerateRandomButton : MonoBehaviour
                             }
                             Managers.Town.SetTownIcon(x, y, "enclosureIcon");
                         }
-                        else if (random2 <= 65)
+                        else if (kindSeed <= 65)
                         {
                             Managers.Town.SetTownTile(x, y, "Garden");
                             Managers.Town.SetTownIcon(x, y, "gardenIcon");
                         }
-                        else if (random2 <= 70)
+                        else if (kindSeed <= 70)
                         {
                             Managers.Town.SetTownTile(x, y, "Overgrowth");
                             Managers.Town.SetTownIcon(x, y, "overgrowthIcon");
                         }
-                        else if (random2 <= 75)
+                        else if (kindSeed <= 75)
                         {
                             Managers.Town.SetTownTile(x, y, "Abandoned House");
                             Managers.Town.SetTownIcon(x, y, "abandonedHouseIcon");
                         }
-                        else if (random2 <= 80)
+                        else if (kindSeed <= 80)
                         {
                             Managers.Town.SetTownTile(x, y, "Rubble");
                             Managers.Town.SetTownIcon(x, y, "rubbleIcon");
