@@ -2009,9 +2009,9 @@ public class GenerateRandomButton : MonoBehaviour
             }
         }
 
-        // getPolice writes the field this.policeText. The local copy holds the finished paragraph,
-        // so the no-force check must read the field.
-        string policeText = getPolice();
+        // getPolice writes the force type to the field policeText and returns the finished
+        // paragraph, so the no-force check reads the field.
+        string policeParagraph = getPolice();
         string patrolText = string.Empty;
         // With no force, or with citizens' arrest, there are no officer counts, gate guards or
         // patrols.
@@ -2423,7 +2423,7 @@ public class GenerateRandomButton : MonoBehaviour
         townText += "\n\n<color=black><b>Town Event:</b></color> " + townEvent[UnityEngine.Random.Range(0, townEvent.Length)];
         townText += getCrime();
         townText += getLaw();
-        townText += policeText + patrolText + lawEnforcementAmountText;
+        townText += policeParagraph + patrolText + lawEnforcementAmountText;
         townText += "\n\n<color=black><b>Population:</b></color>\n\tHuman: " + humanPopCount + "\n\tElven: " + elfPopCount + "\n\tDwarven: " + dwarfPopCount + "\n\tHalfling: " + halflingPopCount + "\n\tGnome: " + gnomePopCount + "\n\tHalf-Elf: " + halfElfPopCount + "\n\tHalf-Orc: " + halfOrcPopCount + "\n\tDragonkin: " + dragonkinPopCount + "\n\tTiefling: " + tieflingPopCount + "\n\tTotal: " + (elfPopCount + humanPopCount + dwarfPopCount + halflingPopCount + gnomePopCount + halfElfPopCount + halfOrcPopCount + dragonkinPopCount + tieflingPopCount);
 
         townInformationDisplay.GetComponentInChildren<Text>().text = townText;
