@@ -2582,10 +2582,10 @@ public class GenerateRandomButton : MonoBehaviour
         int seed = UnityEngine.Random.Range(0, 100) + 1;
         string policeOfficerText = string.Empty;
 
-        int seed2 = UnityEngine.Random.Range(0, 100) + 1;
+        int specialistSeed = UnityEngine.Random.Range(0, 100) + 1;
         string specialistPoliceText = string.Empty;
 
-        int seed3 = UnityEngine.Random.Range(0, 100) + 1;
+        int punishmentSeed = UnityEngine.Random.Range(0, 100) + 1;
         string punishmentText = string.Empty;
 
         if (seed <= 18)
@@ -2642,49 +2642,49 @@ public class GenerateRandomButton : MonoBehaviour
         }
 
         // 1..3 specialist roles, with odds of 50%, 25% and 25%.
-        int seedCount = UnityEngine.Random.Range(0, 100) + 1;
-        if (seedCount <= 50)
+        int specialistCount = UnityEngine.Random.Range(0, 100) + 1;
+        if (specialistCount <= 50)
         {
-            seedCount = 1;
+            specialistCount = 1;
         }
-        else if (seedCount <= 75)
+        else if (specialistCount <= 75)
         {
-            seedCount = 2;
+            specialistCount = 2;
         }
         else
         {
-            seedCount = 3;
+            specialistCount = 3;
         }
         string andText = string.Empty;
         string spText = string.Empty;
-        for (int x = 0; x < seedCount; x++)
+        for (int x = 0; x < specialistCount; x++)
         {
-            seed2 = UnityEngine.Random.Range(0, 100) + 1;
-            if (seed2 <= 10)
+            specialistSeed = UnityEngine.Random.Range(0, 100) + 1;
+            if (specialistSeed <= 10)
             {
                 spText = "magic";
             }
-            else if (seed2 <= 25)
+            else if (specialistSeed <= 25)
             {
                 spText = "beasts";
             }
-            else if (seed2 <= 65)
+            else if (specialistSeed <= 65)
             {
                 spText = "courts";
             }
-            else if (seed2 <= 70)
+            else if (specialistSeed <= 70)
             {
                 spText = "popular vote";
             }
-            else if (seed2 <= 86)
+            else if (specialistSeed <= 86)
             {
                 spText = "bounties";
             }
-            else if (seed2 <= 89)
+            else if (specialistSeed <= 89)
             {
                 spText = "lynch mobs";
             }
-            else if (seed2 <= 90)
+            else if (specialistSeed <= 90)
             {
                 spText = "an oracle";
             }
@@ -2702,85 +2702,85 @@ public class GenerateRandomButton : MonoBehaviour
 
         // 1..3 punishments, with odds of 60%, 20% and 20%. They are joined the same way as the
         // specialists.
-        int seedCount2 = UnityEngine.Random.Range(0, 100) + 1;
-        if (seedCount2 <= 60)
+        int punishmentCount = UnityEngine.Random.Range(0, 100) + 1;
+        if (punishmentCount <= 60)
         {
-            seedCount2 = 1;
+            punishmentCount = 1;
         }
-        else if (seedCount2 <= 80)
+        else if (punishmentCount <= 80)
         {
-            seedCount2 = 2;
+            punishmentCount = 2;
         }
         else
         {
-            seedCount2 = 3;
+            punishmentCount = 3;
         }
         andText = string.Empty;
         string pnText = string.Empty;
-        for (int x = 0; x < seedCount2; x++)
+        for (int x = 0; x < punishmentCount; x++)
         {
-            seed3 = UnityEngine.Random.Range(0, 100) + 1;
-            if (seed3 <= 6)
+            punishmentSeed = UnityEngine.Random.Range(0, 100) + 1;
+            if (punishmentSeed <= 6)
             {
                 pnText = "corrections";
             }
-            else if (seed3 <= 8)
+            else if (punishmentSeed <= 8)
             {
                 pnText = "slavery";
             }
-            else if (seed3 <= 9)
+            else if (punishmentSeed <= 9)
             {
                 pnText = "polymorphing";
             }
-            else if (seed3 <= 19)
+            else if (punishmentSeed <= 19)
             {
                 pnText = "hard labor";
             }
-            else if (seed3 <= 33)
+            else if (punishmentSeed <= 33)
             {
                 pnText = "prison";
             }
-            else if (seed3 <= 39)
+            else if (punishmentSeed <= 39)
             {
                 pnText = "execution";
             }
-            else if (seed3 <= 45)
+            else if (punishmentSeed <= 45)
             {
                 pnText = "disfigurement";
             }
-            else if (seed3 <= 46)
+            else if (punishmentSeed <= 46)
             {
                 pnText = "brainwashing";
             }
-            else if (seed3 <= 48)
+            else if (punishmentSeed <= 48)
             {
                 pnText = "theological";
             }
-            else if (seed3 <= 54)
+            else if (punishmentSeed <= 54)
             {
                 pnText = "torture";
             }
-            else if (seed3 <= 62)
+            else if (punishmentSeed <= 62)
             {
                 pnText = "humiliation";
             }
-            else if (seed3 <= 70)
+            else if (punishmentSeed <= 70)
             {
                 pnText = "banishment";
             }
-            else if (seed3 <= 80)
+            else if (punishmentSeed <= 80)
             {
                 pnText = "marking or branding";
             }
-            else if (seed3 <= 82)
+            else if (punishmentSeed <= 82)
             {
                 pnText = "community service";
             }
-            else if (seed3 <= 84)
+            else if (punishmentSeed <= 84)
             {
                 pnText = "stoning";
             }
-            else if (seed3 <= 86)
+            else if (punishmentSeed <= 86)
             {
                 pnText = "lynching";
             }
@@ -2793,13 +2793,13 @@ public class GenerateRandomButton : MonoBehaviour
 
             punishmentText = pnText + andText + punishmentText;
         }
-        string plural2 = " is the punishment";
-        if (seedCount2 > 1)
-            plural2 = " are the punishments";
+        string punishmentWording = " is the punishment";
+        if (punishmentCount > 1)
+            punishmentWording = " are the punishments";
 
         // Capitalises the first letter and lowercases the rest of the joined punishment list.
         punishmentText = punishmentText.Substring(0, 1).ToUpper() + punishmentText.Substring(1, punishmentText.Length - 1).ToLower();
-        finalText = "\n\n<color=black><b>Law Enforcement:</b></color> " + policeText.ToLower() + " and " + specialistPoliceText.ToLower() + " are used to help them.  " + punishmentText + plural2 + " used on criminals.";
+        finalText = "\n\n<color=black><b>Law Enforcement:</b></color> " + policeText.ToLower() + " and " + specialistPoliceText.ToLower() + " are used to help them.  " + punishmentText + punishmentWording + " used on criminals.";
 
         return finalText;
     }
