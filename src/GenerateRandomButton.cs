@@ -2811,7 +2811,7 @@ public class GenerateRandomButton : MonoBehaviour
     public string getIndustry()
     {
         int seed = UnityEngine.Random.Range(0, 100) + 1;
-        int seed2 = UnityEngine.Random.Range(0, 100) + 1;
+        int wealthSeed = UnityEngine.Random.Range(0, 100) + 1;
         if (seed <= 18)
         {
             industryText = "Farming";
@@ -2882,35 +2882,35 @@ public class GenerateRandomButton : MonoBehaviour
         }
 
         string wealthText = string.Empty;
-        if (seed2 <= 8)
+        if (wealthSeed <= 8)
         {
             wealthText = "Destitute";
         }
-        else if (seed2 <= 22)
+        else if (wealthSeed <= 22)
         {
             wealthText = "Impoverished";
         }
-        else if (seed2 <= 38)
+        else if (wealthSeed <= 38)
         {
             wealthText = "Poor";
         }
-        else if (seed2 <= 71)
+        else if (wealthSeed <= 71)
         {
             wealthText = "an Average Wealth";
         }
-        else if (seed2 <= 84)
+        else if (wealthSeed <= 84)
         {
             wealthText = "Flourishing";
         }
-        else if (seed2 <= 92)
+        else if (wealthSeed <= 92)
         {
             wealthText = "Prosperous";
         }
-        else if (seed2 <= 96)
+        else if (wealthSeed <= 96)
         {
             wealthText = "Rich";
         }
-        else if (seed2 <= 99)
+        else if (wealthSeed <= 99)
         {
             wealthText = "Wealthy";
         }
