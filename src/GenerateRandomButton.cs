@@ -3174,8 +3174,8 @@ public class GenerateRandomButton : MonoBehaviour
         int govSeed = UnityEngine.Random.Range(0, 100) + 1;
         alignmentText = string.Empty;
 
-        int ethics = UnityEngine.Random.Range(0, 100) + 1;
-        string ethicText = string.Empty;
+        int formSeed = UnityEngine.Random.Range(0, 100) + 1;
+        string formText = string.Empty;
 
         int ideology = UnityEngine.Random.Range(0, 100) + 1;
         string ideologyText = string.Empty;
@@ -3222,81 +3222,81 @@ public class GenerateRandomButton : MonoBehaviour
             alignmentText = "Chaotic Evil";
         }
 
-        if (ethics <= 10)
+        if (formSeed <= 10)
         {
-            ethicText = "Autocracy (one person with absolute power)";
+            formText = "Autocracy (one person with absolute power)";
         }
-        else if (ethics <= 14)
+        else if (formSeed <= 14)
         {
-            ethicText = "Bureaucracy (run by state officials)";
+            formText = "Bureaucracy (run by state officials)";
         }
-        else if (ethics <= 20)
+        else if (formSeed <= 20)
         {
-            ethicText = "Confederacy (alliance of states)";
+            formText = "Confederacy (alliance of states)";
         }
-        else if (ethics <= 23)
+        else if (formSeed <= 23)
         {
-            ethicText = "Democracy (system of government by the whole population)";
+            formText = "Democracy (system of government by the whole population)";
         }
-        else if (ethics <= 39)
+        else if (formSeed <= 39)
         {
-            ethicText = "Feudalism (lands divided and ruled by nobility)";
+            formText = "Feudalism (lands divided and ruled by nobility)";
         }
-        else if (ethics <= 41)
+        else if (formSeed <= 41)
         {
-            ethicText = "Gerontocracy (leadership reserved for elders)";
+            formText = "Gerontocracy (leadership reserved for elders)";
         }
-        else if (ethics <= 50)
+        else if (formSeed <= 50)
         {
-            ethicText = "Hierarchy (people ranked according to status or authority)";
+            formText = "Hierarchy (people ranked according to status or authority)";
         }
-        else if (ethics <= 51)
+        else if (formSeed <= 51)
         {
-            ethicText = "Kleptocracy (ruled by thieves)";
+            formText = "Kleptocracy (ruled by thieves)";
         }
-        else if (ethics <= 54)
+        else if (formSeed <= 54)
         {
-            ethicText = "Meritocracy (holding of power by people selected on the basis of their ability)";
+            formText = "Meritocracy (holding of power by people selected on the basis of their ability)";
         }
-        else if (ethics <= 60)
+        else if (formSeed <= 60)
         {
-            ethicText = "Militocracy (political power resides with the military)";
+            formText = "Militocracy (political power resides with the military)";
         }
-        else if (ethics <= 71)
+        else if (formSeed <= 71)
         {
-            ethicText = "Monarchy (hereditary government in which one person reigns)";
+            formText = "Monarchy (hereditary government in which one person reigns)";
         }
-        else if (ethics <= 75)
+        else if (formSeed <= 75)
         {
-            ethicText = "Oligarchy (governed by a small group of people)";
+            formText = "Oligarchy (governed by a small group of people)";
         }
-        else if (ethics <= 77)
+        else if (formSeed <= 77)
         {
-            ethicText = "Plutocracy (governed by the wealthy)";
+            formText = "Plutocracy (governed by the wealthy)";
         }
-        else if (ethics <= 84)
+        else if (formSeed <= 84)
         {
-            ethicText = "Republic (governed by the people and their elected representatives)";
+            formText = "Republic (governed by the people and their elected representatives)";
         }
-        else if (ethics <= 86)
+        else if (formSeed <= 86)
         {
-            ethicText = "Diarchy (governed by two independent authorities)";
+            formText = "Diarchy (governed by two independent authorities)";
         }
-        else if (ethics <= 91)
+        else if (formSeed <= 91)
         {
-            ethicText = "Theocracy (governed by priests in the name of a diety)";
+            formText = "Theocracy (governed by priests in the name of a diety)";
         }
-        else if (ethics <= 96)
+        else if (formSeed <= 96)
         {
-            ethicText = "Dictatorship (government in which one person reigns by force)";
+            formText = "Dictatorship (government in which one person reigns by force)";
         }
-        else if (ethics <= 99)
+        else if (formSeed <= 99)
         {
-            ethicText = "Magocracy (governed by a practitioner of magic)";
+            formText = "Magocracy (governed by a practitioner of magic)";
         }
         else
         {
-            ethicText = "Anarchism (abolition of government and the organization of society on a cooperative basis)";
+            formText = "Anarchism (abolition of government and the organization of society on a cooperative basis)";
         }
 
         if (ideology <= 15)
@@ -3528,7 +3528,7 @@ public class GenerateRandomButton : MonoBehaviour
         {
             loc = string.Empty;
         }
-        finalText = "\n\n<color=black><b>Government:</b></color> A " + alignmentText.ToLower() + " " + ethicText.ToLower() + " with a " + ideologyText.ToLower() + " idealology.  The ruling Government operates from " + loc + govenmentCenterText.ToLower() + ".  The Government " + altruismText.ToLower() + " the common citizenry.";
+        finalText = "\n\n<color=black><b>Government:</b></color> A " + alignmentText.ToLower() + " " + formText.ToLower() + " with a " + ideologyText.ToLower() + " idealology.  The ruling Government operates from " + loc + govenmentCenterText.ToLower() + ".  The Government " + altruismText.ToLower() + " the common citizenry.";
 
         return finalText;
     }
