@@ -2577,8 +2577,6 @@ public class GenerateRandomButton : MonoBehaviour
     /// </summary>
     public string getPolice()
     {
-        string finalText = string.Empty;
-
         int seed = UnityEngine.Random.Range(0, 100) + 1;
         string policeOfficerText = string.Empty;
 
@@ -2799,9 +2797,7 @@ public class GenerateRandomButton : MonoBehaviour
 
         // Capitalises the first letter and lowercases the rest of the joined punishment list.
         punishmentText = punishmentText.Substring(0, 1).ToUpper() + punishmentText.Substring(1, punishmentText.Length - 1).ToLower();
-        finalText = "\n\n<color=black><b>Law Enforcement:</b></color> " + policeText.ToLower() + " and " + specialistPoliceText.ToLower() + " are used to help them.  " + punishmentText + punishmentWording + " used on criminals.";
-
-        return finalText;
+        return "\n\n<color=black><b>Law Enforcement:</b></color> " + policeText.ToLower() + " and " + specialistPoliceText.ToLower() + " are used to help them.  " + punishmentText + punishmentWording + " used on criminals.";
     }
 
     /// <summary>
@@ -3170,7 +3166,6 @@ public class GenerateRandomButton : MonoBehaviour
     /// </summary>
     public string getGovernment()
     {
-        string finalText = string.Empty;
         int govSeed = UnityEngine.Random.Range(0, 100) + 1;
         alignmentText = string.Empty;
 
@@ -3528,9 +3523,7 @@ public class GenerateRandomButton : MonoBehaviour
         {
             loc = string.Empty;
         }
-        finalText = "\n\n<color=black><b>Government:</b></color> A " + alignmentText.ToLower() + " " + formText.ToLower() + " with a " + ideologyText.ToLower() + " idealology.  The ruling Government operates from " + loc + govenmentCenterText.ToLower() + ".  The Government " + altruismText.ToLower() + " the common citizenry.";
-
-        return finalText;
+        return "\n\n<color=black><b>Government:</b></color> A " + alignmentText.ToLower() + " " + formText.ToLower() + " with a " + ideologyText.ToLower() + " idealology.  The ruling Government operates from " + loc + govenmentCenterText.ToLower() + ".  The Government " + altruismText.ToLower() + " the common citizenry.";
     }
 
     public string getWaterSource()
@@ -4178,8 +4171,6 @@ public class GenerateRandomButton : MonoBehaviour
     /// </summary>
     public string getCitizenData()
     {
-        string finalText = string.Empty;
-
         int seed = UnityEngine.Random.Range(0, 100) + 1;
         string loveText = string.Empty;
 
@@ -4303,8 +4294,7 @@ public class GenerateRandomButton : MonoBehaviour
                 break;
         }
 
-        finalText = "\n\n<color=black><b>Common Citizenry:</b></color> " + hygieneText + loveText + religiousText + moodText;
-        return finalText;
+        return "\n\n<color=black><b>Common Citizenry:</b></color> " + hygieneText + loveText + religiousText + moodText;
     }
 
     /// <summary>
