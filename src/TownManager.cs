@@ -236,61 +236,61 @@ public class TownManager : MonoBehaviour, IGameManager
     /// </summary>
     public void SaveTown()
     {
-        string[][,] tempArray = savedTownIcons[Managers.Player.GetActiveWorld()];
+        string[][,] oldSavedGrids = savedTownIcons[Managers.Player.GetActiveWorld()];
         // A new array one longer is made. The existing saves keep their positions and the new save
         // takes index old Length: 2 saves become 3, and the new one is at index 2.
-        savedTownIcons[Managers.Player.GetActiveWorld()] = new string[tempArray.Length + 1][,];
-        for (int i = 0; i < tempArray.Length; i++)
+        savedTownIcons[Managers.Player.GetActiveWorld()] = new string[oldSavedGrids.Length + 1][,];
+        for (int i = 0; i < oldSavedGrids.Length; i++)
         {
-            savedTownIcons[Managers.Player.GetActiveWorld()][i] = new string[tempArray[i].GetLength(0), tempArray[i].GetLength(1)];
+            savedTownIcons[Managers.Player.GetActiveWorld()][i] = new string[oldSavedGrids[i].GetLength(0), oldSavedGrids[i].GetLength(1)];
             // Earlier saves are carried over by reference. The grid allocated on the line above is
             // replaced straight away.
-            savedTownIcons[Managers.Player.GetActiveWorld()][i] = tempArray[i];
+            savedTownIcons[Managers.Player.GetActiveWorld()][i] = oldSavedGrids[i];
         }
-        savedTownIcons[Managers.Player.GetActiveWorld()][tempArray.Length] = new string[townIcons[Managers.Player.GetActiveWorld()].GetLength(0), townIcons[Managers.Player.GetActiveWorld()].GetLength(1)];
+        savedTownIcons[Managers.Player.GetActiveWorld()][oldSavedGrids.Length] = new string[townIcons[Managers.Player.GetActiveWorld()].GetLength(0), townIcons[Managers.Player.GetActiveWorld()].GetLength(1)];
         // The current grid is copied cell by cell, so later edits to the live town do not reach
         // this save.
         for (int x = 0; x < townIcons[Managers.Player.GetActiveWorld()].GetLength(0); x++)
         {
             for(int y = 0; y < townIcons[Managers.Player.GetActiveWorld()].GetLength(1); y++)
             {
-                savedTownIcons[Managers.Player.GetActiveWorld()][tempArray.Length][x,y] = townIcons[Managers.Player.GetActiveWorld()][x,y];
+                savedTownIcons[Managers.Player.GetActiveWorld()][oldSavedGrids.Length][x,y] = townIcons[Managers.Player.GetActiveWorld()][x,y];
             }
         }
 
-        tempArray = savedTownTiles[Managers.Player.GetActiveWorld()];
-        savedTownTiles[Managers.Player.GetActiveWorld()] = new string[tempArray.Length + 1][,];
-        for (int i = 0; i < tempArray.Length; i++)
+        oldSavedGrids = savedTownTiles[Managers.Player.GetActiveWorld()];
+        savedTownTiles[Managers.Player.GetActiveWorld()] = new string[oldSavedGrids.Length + 1][,];
+        for (int i = 0; i < oldSavedGrids.Length; i++)
         {
-            savedTownTiles[Managers.Player.GetActiveWorld()][i] = new string[tempArray[i].GetLength(0), tempArray[i].GetLength(1)];
-            savedTownTiles[Managers.Player.GetActiveWorld()][i] = tempArray[i];
+            savedTownTiles[Managers.Player.GetActiveWorld()][i] = new string[oldSavedGrids[i].GetLength(0), oldSavedGrids[i].GetLength(1)];
+            savedTownTiles[Managers.Player.GetActiveWorld()][i] = oldSavedGrids[i];
         }
-        savedTownTiles[Managers.Player.GetActiveWorld()][tempArray.Length] = new string[townTiles[Managers.Player.GetActiveWorld()].GetLength(0), townTiles[Managers.Player.GetActiveWorld()].GetLength(1)];
+        savedTownTiles[Managers.Player.GetActiveWorld()][oldSavedGrids.Length] = new string[townTiles[Managers.Player.GetActiveWorld()].GetLength(0), townTiles[Managers.Player.GetActiveWorld()].GetLength(1)];
         for (int x = 0; x < townTiles[Managers.Player.GetActiveWorld()].GetLength(0); x++)
         {
             for(int y = 0; y < townTiles[Managers.Player.GetActiveWorld()].GetLength(1); y++)
             {
-                savedTownTiles[Managers.Player.GetActiveWorld()][tempArray.Length][x,y] = townTiles[Managers.Player.GetActiveWorld()][x,y];
+                savedTownTiles[Managers.Player.GetActiveWorld()][oldSavedGrids.Length][x,y] = townTiles[Managers.Player.GetActiveWorld()][x,y];
             }
         }
 
         // Names and info are grown the same way, so all four saved lists keep the same count and
         // index order.
-        string[] tempArrayTwo = savedTownNames[Managers.Player.GetActiveWorld()];
-        savedTownNames[Managers.Player.GetActiveWorld()] = new string[tempArrayTwo.Length + 1];
-        for (int i = 0; i < tempArrayTwo.Length; i++)
+        string[] oldSavedTexts = savedTownNames[Managers.Player.GetActiveWorld()];
+        savedTownNames[Managers.Player.GetActiveWorld()] = new string[oldSavedTexts.Length + 1];
+        for (int i = 0; i < oldSavedTexts.Length; i++)
         {
-            savedTownNames[Managers.Player.GetActiveWorld()][i] = tempArrayTwo[i];
+            savedTownNames[Managers.Player.GetActiveWorld()][i] = oldSavedTexts[i];
         }
-        savedTownNames[Managers.Player.GetActiveWorld()][tempArrayTwo.Length] = townName[Managers.Player.GetActiveWorld()];
+        savedTownNames[Managers.Player.GetActiveWorld()][oldSavedTexts.Length] = townName[Managers.Player.GetActiveWorld()];
 
-        tempArrayTwo = savedTownInfo[Managers.Player.GetActiveWorld()];
-        savedTownInfo[Managers.Player.GetActiveWorld()] = new string[tempArrayTwo.Length + 1];
-        for (int i = 0; i < tempArrayTwo.Length; i++)
+        oldSavedTexts = savedTownInfo[Managers.Player.GetActiveWorld()];
+        savedTownInfo[Managers.Player.GetActiveWorld()] = new string[oldSavedTexts.Length + 1];
+        for (int i = 0; i < oldSavedTexts.Length; i++)
         {
-            savedTownInfo[Managers.Player.GetActiveWorld()][i] = tempArrayTwo[i];
+            savedTownInfo[Managers.Player.GetActiveWorld()][i] = oldSavedTexts[i];
         }
-        savedTownInfo[Managers.Player.GetActiveWorld()][tempArrayTwo.Length] = townInfo[Managers.Player.GetActiveWorld()];
+        savedTownInfo[Managers.Player.GetActiveWorld()][oldSavedTexts.Length] = townInfo[Managers.Player.GetActiveWorld()];
 
         // Persisting runs only after all four lists have been extended.
         Managers.Data.SaveGameState();
@@ -325,54 +325,54 @@ public class TownManager : MonoBehaviour, IGameManager
     public void DeleteTown(int townNumberToDelete)
     {
         int arrayCounter = 0;
-        string[][,] tempArray = savedTownIcons[Managers.Player.GetActiveWorld()];
+        string[][,] oldSavedGrids = savedTownIcons[Managers.Player.GetActiveWorld()];
         // The new array is one shorter, so the list must hold at least one save.
         // townNumberToDelete must be a real index, otherwise the copy overruns the smaller array.
-        savedTownIcons[Managers.Player.GetActiveWorld()] = new string[tempArray.Length - 1][,];
-        for (int i = 0; i < tempArray.Length; i++)
+        savedTownIcons[Managers.Player.GetActiveWorld()] = new string[oldSavedGrids.Length - 1][,];
+        for (int i = 0; i < oldSavedGrids.Length; i++)
         {
             if(i != townNumberToDelete)
             {
-                savedTownIcons[Managers.Player.GetActiveWorld()][arrayCounter] = new string[tempArray[i].GetLength(0), tempArray[i].GetLength(1)];
-                savedTownIcons[Managers.Player.GetActiveWorld()][arrayCounter] = tempArray[i];
+                savedTownIcons[Managers.Player.GetActiveWorld()][arrayCounter] = new string[oldSavedGrids[i].GetLength(0), oldSavedGrids[i].GetLength(1)];
+                savedTownIcons[Managers.Player.GetActiveWorld()][arrayCounter] = oldSavedGrids[i];
                 arrayCounter++;
             }
         }
 
         // The counter is reset for each list so that every list is compacted from index 0.
         arrayCounter = 0;
-        tempArray = savedTownTiles[Managers.Player.GetActiveWorld()];
-        savedTownTiles[Managers.Player.GetActiveWorld()] = new string[tempArray.Length - 1][,];
-        for (int i = 0; i < tempArray.Length; i++)
+        oldSavedGrids = savedTownTiles[Managers.Player.GetActiveWorld()];
+        savedTownTiles[Managers.Player.GetActiveWorld()] = new string[oldSavedGrids.Length - 1][,];
+        for (int i = 0; i < oldSavedGrids.Length; i++)
         {
             if(i != townNumberToDelete)
             {
-                savedTownTiles[Managers.Player.GetActiveWorld()][arrayCounter] = new string[tempArray[i].GetLength(0), tempArray[i].GetLength(1)];
-                savedTownTiles[Managers.Player.GetActiveWorld()][arrayCounter] = tempArray[i];
+                savedTownTiles[Managers.Player.GetActiveWorld()][arrayCounter] = new string[oldSavedGrids[i].GetLength(0), oldSavedGrids[i].GetLength(1)];
+                savedTownTiles[Managers.Player.GetActiveWorld()][arrayCounter] = oldSavedGrids[i];
                 arrayCounter++;
             }
         }
 
         arrayCounter = 0;
-        string[] tempArrayTwo = savedTownNames[Managers.Player.GetActiveWorld()];
-        savedTownNames[Managers.Player.GetActiveWorld()] = new string[tempArrayTwo.Length - 1];
-        for (int i = 0; i < tempArrayTwo.Length; i++)
+        string[] oldSavedTexts = savedTownNames[Managers.Player.GetActiveWorld()];
+        savedTownNames[Managers.Player.GetActiveWorld()] = new string[oldSavedTexts.Length - 1];
+        for (int i = 0; i < oldSavedTexts.Length; i++)
         {
             if(i != townNumberToDelete)
             {
-                savedTownNames[Managers.Player.GetActiveWorld()][arrayCounter] = tempArrayTwo[i];
+                savedTownNames[Managers.Player.GetActiveWorld()][arrayCounter] = oldSavedTexts[i];
                 arrayCounter++;
             }
         }
 
         arrayCounter = 0;
-        tempArrayTwo = savedTownInfo[Managers.Player.GetActiveWorld()];
-        savedTownInfo[Managers.Player.GetActiveWorld()] = new string[tempArrayTwo.Length - 1];
-        for (int i = 0; i < tempArrayTwo.Length; i++)
+        oldSavedTexts = savedTownInfo[Managers.Player.GetActiveWorld()];
+        savedTownInfo[Managers.Player.GetActiveWorld()] = new string[oldSavedTexts.Length - 1];
+        for (int i = 0; i < oldSavedTexts.Length; i++)
         {
             if(i != townNumberToDelete)
             {
-                savedTownInfo[Managers.Player.GetActiveWorld()][arrayCounter] = tempArrayTwo[i];
+                savedTownInfo[Managers.Player.GetActiveWorld()][arrayCounter] = oldSavedTexts[i];
                 arrayCounter++;
             }
         }
