@@ -83,8 +83,8 @@ public class TownInformationPopup : MonoBehaviour {
     public void TownSearchFunction() {
         // Get the text from the input string
         string inputted = searchInputField.GetComponent<InputField>().text.ToLower();
-        // Bool for first time zoom
-        bool firstTime = false;
+        // Set once the map has been centred on the first match
+        bool mapCentred = false;
         // Highlight texture to display overlay
         Texture2D highlightIcon = null;
         // The resulting search as an overlay texture
@@ -115,7 +115,7 @@ public class TownInformationPopup : MonoBehaviour {
                     // if the location matches
                     if (Managers.Town.GetTownTile(x, y).ToLower().Contains(inputted)) {
                         // First time set the map to the location and apply the correct highlight
-                        if (!firstTime) {
+                        if (!mapCentred) {
                             // locations of the x, y pos on map
                             float fPosMapFloatY = 0.0f;
                             float fPosMapFloatX = 0.0f;
@@ -137,7 +137,7 @@ public class TownInformationPopup : MonoBehaviour {
                             // Set Map to icon's pos
                             townMapDisplay.GetComponent<ScrollRect>().normalizedPosition = new Vector2(fPosMapFloatX, fPosMapFloatY);
                             // Make sure we dont need to go to that spot twice!
-                            firstTime = true;
+                            mapCentred = true;
                         }
                         // check for highlight based on location
                         if (Managers.Town.GetTownIcon(x, y).Equals("blank")) {
