@@ -117,25 +117,25 @@ public class TownInformationPopup : MonoBehaviour {
                         // First time set the map to the location and apply the correct highlight
                         if (!mapCentred) {
                             // locations of the x, y pos on map
-                            float fPosMapFloatY = 0.0f;
-                            float fPosMapFloatX = 0.0f;
+                            float mapPosY = 0.0f;
+                            float mapPosX = 0.0f;
                             if (Managers.Town.GetTownIcon(x, y).Contains("3x3")) {
                                 // Centre of the icon in tiles, mapped onto the ScrollRect's 0–1
                                 // range. A 3x3 icon at x = 4 with 20 rows gives (4 + 1.5) / 19 ≈
                                 // 0.29. Only the first match moves the map.
-                                fPosMapFloatY = ((float)x + 1.5f) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
-                                fPosMapFloatX = ((float)y + 1.5f) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
+                                mapPosY = ((float)x + 1.5f) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
+                                mapPosX = ((float)y + 1.5f) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
                             }
                             else if (Managers.Town.GetTownIcon(x, y).Contains("2x2")) {
-                                fPosMapFloatY = ((float)x + 1) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
-                                fPosMapFloatX = ((float)y + 1) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
+                                mapPosY = ((float)x + 1) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
+                                mapPosX = ((float)y + 1) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
                             }
                             else {
-                                fPosMapFloatY = ((float)x + 0.5f) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
-                                fPosMapFloatX = ((float)y + 0.5f) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
+                                mapPosY = ((float)x + 0.5f) / ((float)Managers.Town.GetTownTiles().GetLength(0) - 1);
+                                mapPosX = ((float)y + 0.5f) / ((float)Managers.Town.GetTownTiles().GetLength(1) - 1);
                             }
                             // Set Map to icon's pos
-                            townMapDisplay.GetComponent<ScrollRect>().normalizedPosition = new Vector2(fPosMapFloatX, fPosMapFloatY);
+                            townMapDisplay.GetComponent<ScrollRect>().normalizedPosition = new Vector2(mapPosX, mapPosY);
                             // Make sure we dont need to go to that spot twice!
                             mapCentred = true;
                         }
