@@ -92,7 +92,7 @@ public class SelectWorld : MonoBehaviour
 	/// </summary>
 	IEnumerator AnimateMainMenu()
 	{
-		Animator temp = mainMenu.GetComponent<Animator> ();
+		Animator mainMenuAnim = mainMenu.GetComponent<Animator> ();
 		
 		yield return new WaitForSeconds (2.9f);
 		
@@ -101,8 +101,8 @@ public class SelectWorld : MonoBehaviour
 		mainMenu.SetActive (true);
 		yield return new WaitForSeconds (.1f);
 		
-		temp.SetBool("In Crate", false);
-		temp.SetBool("On Table", true);
+		mainMenuAnim.SetBool("In Crate", false);
+		mainMenuAnim.SetBool("On Table", true);
 		
 		yield return new WaitForSeconds (3f);
 		
