@@ -82,7 +82,7 @@ public class CreateNewWorld : MonoBehaviour
         else
         {
             //Display chosen world name
-            Text selectedWorldName = (Text)worldNameDisplay.GetComponent(typeof(Text));
+            Text selectedWorldName = worldNameDisplay.GetComponent<Text>();
             // Uses the stored name for the active slot, which is the same slot as crateNumber.
             selectedWorldName.text = "World of " + Managers.Player.GetWorld(Managers.Player.GetActiveWorld());
             selectedWorldPopup.SetActive(true);

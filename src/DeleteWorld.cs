@@ -22,7 +22,7 @@ public class DeleteWorld : MonoBehaviour
         deleteWorldPopup.SetActive(true);
         audioControllerScript.PlayDeleteWorldPaperFlipSound();
 
-        Text selectedWorldName = (Text)worldNameDisplay.GetComponent(typeof(Text));
+        Text selectedWorldName = worldNameDisplay.GetComponent<Text>();
         selectedWorldName.text = "Are you sure you want to delete\nThe World of " + Managers.Player.GetWorld(Managers.Player.GetActiveWorld());
     }
 
