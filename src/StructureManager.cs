@@ -171,8 +171,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
 
                 if (!stuctureOccupied[x,y]) {
 
-                    int tempMinRoomWidth = 5;
-                    int tempMinRoomLength = 5;
+                    int freeWidth = 5;
+                    int freeLength = 5;
 
                     // The scan measures free space to the right of the start cell along row y.
                     // Each further unoccupied cell adds 5, starting from 5. For example, three
@@ -180,11 +180,11 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     // once the value reaches 80, so at most 16 cells count.
                     for (int i = x; i < structureWidth; i++) {
                         if (i != x && !stuctureOccupied[i,y]) {
-                            tempMinRoomWidth += 5;
+                            freeWidth += 5;
                         }
                         // The start cell is unoccupied, so this break never fires on the first
                         // pass. Only a later occupied cell or the 80 cap ends the scan early.
-                        if (stuctureOccupied[i,y] || tempMinRoomWidth >= 80) {
+                        if (stuctureOccupied[i,y] || freeWidth >= 80) {
                         break;
                         }
                     }
@@ -193,9 +193,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     // likewise capped at 80.
                     for (int j = y; j < structureLength; j++) {
                         if (j != y && !stuctureOccupied[x,j]) {
-                            tempMinRoomLength += 5;
+                            freeLength += 5;
                         }
-                        if (stuctureOccupied[x,j] || tempMinRoomLength >= 80) {
+                        if (stuctureOccupied[x,j] || freeLength >= 80) {
                             break;
                         }
                     }
@@ -222,7 +222,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     tempString = null;
                     // The length and width passed here are the scanned values, always multiples of
                     // 5 in the range 5..80. Note the order: length is passed first, then width.
-                    structureRoomContents[structureRoomContents.Length-1] = GetChamberShape(tempMinRoomLength,tempMinRoomWidth);
+                    structureRoomContents[structureRoomContents.Length-1] = GetChamberShape(freeLength,freeWidth);
 
                     // GetChamberShape gives the chamber's size in feet; the grid counts 5 ft. a cell.
                     roomWidth /= 5;
