@@ -112,39 +112,39 @@ public partial class StructureManager {
         }
 
         // Pick one of the valid structures at random and update the structure variables
-        countOfValidStructures = arrayOfIndices[UnityEngine.Random.Range(0, arrayOfIndices.Length)];
+        int chosenRow = arrayOfIndices[UnityEngine.Random.Range(0, arrayOfIndices.Length)];
         // Width maps to roomWidth and length maps to roomHeight. Callers read these fields after
         // the call, so the fields are set before the theme text is built.
-        roomWidth = chamberWidth[countOfValidStructures]; // This is the default room width
-        roomHeight = chamberLength[countOfValidStructures]; // This is the default room height
+        roomWidth = chamberWidth[chosenRow]; // This is the default room width
+        roomHeight = chamberLength[chosenRow]; // This is the default room height
         // The size category, not the area, drives stocking. It ranges from 1 for the smallest
         // rooms and all 5 ft. passages up to 12 for the 50 x 80 room.
-        structureSize = chamberSize[countOfValidStructures]; // This is the structure size value for calculating passage/room determinations
+        structureSize = chamberSize[chosenRow]; // This is the structure size value for calculating passage/room determinations
 
         // Generate chamber-specific data for this structure
-        if (chamberIsRoomStructure[countOfValidStructures] == true) {
-            chamberShape[countOfValidStructures] += " ";
+        if (chamberIsRoomStructure[chosenRow] == true) {
+            chamberShape[chosenRow] += " ";
             // The theme checks are independent ifs that compare exact strings. If structureTheme
             // matches none of them, the room text stays empty while the size fields are still
             // updated.
-            if (structureTheme.Equals("House")) { resultString = chamberShape[countOfValidStructures] + GetHouseChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Death Trap")) { resultString = chamberShape[countOfValidStructures] + GetDeathTrapChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Lair")) { resultString = chamberShape[countOfValidStructures] + GetLairChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Maze")) { resultString = chamberShape[countOfValidStructures] + GetMazeChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Mine")) { resultString = chamberShape[countOfValidStructures] + GetMineChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Planar Gate")) { resultString = chamberShape[countOfValidStructures] + GetPlanarPortalChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Sewer")) { resultString = chamberShape[countOfValidStructures] + GetSewerChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Stronghold")) { resultString = chamberShape[countOfValidStructures] + GetStrongholdChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Temple")) { resultString = chamberShape[countOfValidStructures] + GetTempleChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Tomb")) { resultString = chamberShape[countOfValidStructures] + GetTombChamber(chamberSize[countOfValidStructures]); }
-            if (structureTheme.Equals("Treasure Vault")) { resultString = chamberShape[countOfValidStructures] + GetTreasureVaultChamber(chamberSize[countOfValidStructures]); }
+            if (structureTheme.Equals("House")) { resultString = chamberShape[chosenRow] + GetHouseChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Death Trap")) { resultString = chamberShape[chosenRow] + GetDeathTrapChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Lair")) { resultString = chamberShape[chosenRow] + GetLairChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Maze")) { resultString = chamberShape[chosenRow] + GetMazeChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Mine")) { resultString = chamberShape[chosenRow] + GetMineChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Planar Gate")) { resultString = chamberShape[chosenRow] + GetPlanarPortalChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Sewer")) { resultString = chamberShape[chosenRow] + GetSewerChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Stronghold")) { resultString = chamberShape[chosenRow] + GetStrongholdChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Temple")) { resultString = chamberShape[chosenRow] + GetTempleChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Tomb")) { resultString = chamberShape[chosenRow] + GetTombChamber(chamberSize[chosenRow]); }
+            if (structureTheme.Equals("Treasure Vault")) { resultString = chamberShape[chosenRow] + GetTreasureVaultChamber(chamberSize[chosenRow]); }
         } else {
             // Passages ignore the theme and always use passage furnishings.
-            resultString = "A " + chamberShape[countOfValidStructures] + " Passage" + GetPassageFurniture(chamberSize[countOfValidStructures]);
+            resultString = "A " + chamberShape[chosenRow] + " Passage" + GetPassageFurniture(chamberSize[chosenRow]);
         }
 
         // Roll the number of wandering monsters for this structure
-        int countOfMonsters = (Random.Range(1, chamberSize[countOfValidStructures] / 3 + 1));
+        int countOfMonsters = (Random.Range(1, chamberSize[chosenRow] / 3 + 1));
         for (int counter = 0; counter < countOfMonsters; counter++) {
         }
 
