@@ -65,9 +65,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 			results [31] = "Torture chamber for extracting information from captured intruders" + GetMilitaryFurniture (chamberSize);
 		}
 
-		// The upper bound is exclusive, so r runs from 0 to 39 and covers every slot.
-		int r = Random.Range(0, results.Length );
-		return results[ r ];
+		// The upper bound is exclusive, so the roll runs from 0 to 39 and covers every slot.
+		return results[Random.Range(0, results.Length)];
 	}
 
 		private string GetHouseChamber(int chamberSize)
@@ -128,8 +127,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		// The roll is uniform over the array length, so the index range follows from the size
 		// given when the array is created. Every slot from 0 to 34 is filled above, in no
 		// particular order.
-		int r = Random.Range(0, results.Length );
-		return results[ r ];
+		return results[Random.Range(0, results.Length)];
 	}
 
 	private string GetMilitaryFurniture(int chamberSize)
@@ -236,9 +234,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 
 		// The fill level and the good are rolled separately. Their order only matters for how the
 		// random stream is consumed.
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetMilitaryContainerLiquids()
@@ -266,9 +262,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results[13] = "Ink";
 		results[14] = "Lantern Oil";
 
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetMilitaryObjects()
@@ -471,9 +465,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results[28] = "Wool";
 		results[29] = "Qulting Supplies";
 
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetLivingQuartersContainerLiquids()
@@ -503,9 +495,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results[17] = "Wine";
 		results[18] = "Wine";
 
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetLivingQuartersObjects()
@@ -687,9 +677,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results[25] = "Rice";
 		results[26] = "Coffee Beans";
 
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetFoodPrepContainerLiquids()
@@ -714,9 +702,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		results[13] = "Milk";
 		results[14] = "Cooking Oil";
 
-		int r = Random.Range(0, quantity.Length );
-		int i = Random.Range(0, results.Length );
-		return quantity[ r ] + results[ i ];
+		return quantity[Random.Range(0, quantity.Length)] + results[Random.Range(0, results.Length)];
 	}
 
 	private string GetFoodPrepObjects()
