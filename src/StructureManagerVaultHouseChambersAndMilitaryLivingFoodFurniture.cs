@@ -274,12 +274,12 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		string ThirdItem = string.Empty;
 		// Yields 0 to 3 items. The switch below turns this count into the sentence, and a count of
 		// 0 adds nothing to the furniture text.
-		int x = Random.Range (0, 4);
+		int itemCount = Random.Range (0, 4);
 
 		// The table is refilled on each pass, so the NPC names and liquids in a picked entry
 		// differ from item to item. Two passes can still land on the same entry, which repeats
 		// that item in the sentence.
-		for (int i = 0; i < x; i++) {
+		for (int i = 0; i < itemCount; i++) {
 
 			results[0] = "A Dagger";
 			results[1] = "A Short Sword";
@@ -329,8 +329,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 			results[41] = "A Smoking Pipe";
 			results[42] = "An Animal Skull";
 
-			// Only three slots exist, which matches the upper bound of 4 on x. Raising that bound
-			// without adding slots would drop the extra items silently.
+			// Only three slots exist, which matches the upper bound of 4 on itemCount. Raising that
+			// bound without adding slots would drop the extra items silently.
 			if (i == 0)
 				firstItem = results [Random.Range (0, results.Length)];
 			else if (i == 1)
@@ -338,9 +338,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 			else if (i == 2)
 				ThirdItem = results [Random.Range (0, results.Length)];
 		}
-		// x is always the number of slots that were filled, so each case joins only assigned
-		// strings.
-		switch (x) {
+		// itemCount is always the number of slots that were filled, so each case joins only
+		// assigned strings.
+		switch (itemCount) {
 		case 1:
 			return " with " + firstItem + " on it.";
 		case 2:
@@ -506,9 +506,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		string SecondItem = string.Empty;
 		string ThirdItem = string.Empty;
 		// Yields 0 to 3 items, matched by the three slots and the switch below.
-		int x = Random.Range (0, 4);
+		int itemCount = Random.Range (0, 4);
 
-		for (int i = 0; i < x; i++) {
+		for (int i = 0; i < itemCount; i++) {
 
 			results[0] = "A Shirt";
 			results[1] = "Pants";
@@ -568,8 +568,8 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 			else if (i == 2)
 				ThirdItem = results [Random.Range (0, results.Length)];
 		}
-		// This case count stays in step with the bound on x above.
-		switch (x) {
+		// This case count stays in step with the bound on itemCount above.
+		switch (itemCount) {
 		case 1:
 			return " with " + firstItem + " on it.";
 		case 2:
@@ -713,9 +713,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		string SecondItem = string.Empty;
 		string ThirdItem = string.Empty;
 		// Yields 0 to 3 small items.
-		int x = Random.Range (0, 4);
+		int itemCount = Random.Range (0, 4);
 
-		for (int i = 0; i < x; i++) {
+		for (int i = 0; i < itemCount; i++) {
 
 			results[0] = "A Cleaver";
 			results[1] = "A Paring Knife";
@@ -744,7 +744,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 				ThirdItem = results [Random.Range (0, results.Length)];
 		}
 		// Zero items gives an empty suffix, so the furniture name stands alone.
-		switch (x) {
+		switch (itemCount) {
 		case 1:
 			return " with " + firstItem + " on it.";
 		case 2:
