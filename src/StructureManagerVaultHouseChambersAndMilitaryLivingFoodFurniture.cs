@@ -134,7 +134,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 	{
 		string[] results = new string[40];
 
-		string newString = ". Interior contains: ";
+		string furnitureText = ". Interior contains: ";
 		// Random.Range with int arguments excludes the upper bound, so the item count runs from
 		// chamberSize to 2*chamberSize-1. For example, chamberSize 3 gives 3, 4 or 5 pieces of
 		// furniture. A chamberSize of 0 gives Random.Range(0,0), which returns 0, so the loop
@@ -192,10 +192,10 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 
 			// The pick happens after the whole table is filled, so any entry may be chosen, and
 			// each of the 40 entries has an even 1-in-40 chance.
-			newString += "\n" + results [Random.Range (0, results.Length )];
+			furnitureText += "\n" + results [Random.Range (0, results.Length )];
 		}
 
-		return newString;
+		return furnitureText;
 	}
 
 	private string GetMilitaryContainerObjects()
@@ -586,7 +586,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 		// The names here carry no leading article, unlike the military and living-quarters tables,
 		// so the line reads without "A".
 		string[] results = new string[43];
-		string newString = ". Interior contains: ";
+		string furnitureText = ". Interior contains: ";
 
 		// This uses the same count rule: chamberSize to 2*chamberSize-1 pieces.
 		int numberOfItems = Random.Range ( 0, chamberSize ) + chamberSize;
@@ -638,9 +638,9 @@ public partial class StructureManager : MonoBehaviour, IGameManager
 			results[41] = "Wine Rack";
 			results[42] = "Broom Closet";
 
-			newString += "\n" + results [Random.Range (0, results.Length )];
+			furnitureText += "\n" + results [Random.Range (0, results.Length )];
 		}
-		return newString;
+		return furnitureText;
 	}
 
 	private string GetFoodPrepContainerObjects()
