@@ -146,7 +146,6 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         string item3 = string.Empty;
         int itemCount;
         int x;
-        itemCount = 0;
         // Range(0, 4) gives 0 to 3. This matches the three item slots in the switch below; a
         // higher bound would draw items that never get stored.
         itemCount = UnityEngine.Random.Range(0, 4);
@@ -521,7 +520,6 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         string item3 = string.Empty;
         int itemCount;
         int x;
-        itemCount = 0;
         itemCount = UnityEngine.Random.Range(0, 4);
 
         // The table is refilled on each pass, so names and liquids differ between items in one
@@ -700,7 +698,6 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         string item3 = string.Empty;
         int itemCount;
         int x;
-        itemCount = 0;
         itemCount = UnityEngine.Random.Range(0, 4);
 
         // Each pass rebuilds the table, so every mug, cup and bottle gets its own liquid.
