@@ -102,7 +102,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     /// </summary>
     private string GetPassageObjects()
     {
-        string[] tempFoodAmounts = new string[17];
+        string[] items = new string[17];
         string objectOneName = string.Empty;
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
@@ -112,31 +112,31 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
-            tempFoodAmounts[9] = "A Mug" + GetPassageContainerLiquids();
+            items[9] = "A Mug" + GetPassageContainerLiquids();
             // The container entries are rebuilt on every pass, so each pick gets a freshly rolled
             // fill phrase.
-            tempFoodAmounts[10] = "A Cup" + GetPassageContainerLiquids();
-            tempFoodAmounts[11] = "A Plate";
-            tempFoodAmounts[12] = "A Candle";
-            tempFoodAmounts[15] = "A Bottle" + GetPassageContainerLiquids();
-            tempFoodAmounts[16] = "A Key";
+            items[10] = "A Cup" + GetPassageContainerLiquids();
+            items[11] = "A Plate";
+            items[12] = "A Candle";
+            items[15] = "A Bottle" + GetPassageContainerLiquids();
+            items[16] = "A Key";
             // Pass x fills the x-th name. The final switch reads only as many names as
             // placesToFill.
             switch (x)
             {
                 case 0:
                 {
-                    objectOneName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectOneName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 1:
                 {
-                    objectTwoName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectTwoName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 2:
                 {
-                    objectThreeName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectThreeName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 default:
@@ -247,7 +247,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     /// </summary>
     private string GetBathObjects()
     {
-        string[] tempFoodAmounts = new string[17];
+        string[] items = new string[17];
         string objectOneName = string.Empty;
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
@@ -255,27 +255,27 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
-            tempFoodAmounts[9] = "A Mug" + GetBathContainerLiquids();
-            tempFoodAmounts[10] = "A Cup" + GetBathContainerLiquids();
-            tempFoodAmounts[11] = "A Plate";
-            tempFoodAmounts[12] = "A Candle";
-            tempFoodAmounts[15] = "A Bottle" + GetBathContainerLiquids();
-            tempFoodAmounts[16] = "A Key";
+            items[9] = "A Mug" + GetBathContainerLiquids();
+            items[10] = "A Cup" + GetBathContainerLiquids();
+            items[11] = "A Plate";
+            items[12] = "A Candle";
+            items[15] = "A Bottle" + GetBathContainerLiquids();
+            items[16] = "A Key";
             switch (x)
             {
                 case 0:
                 {
-                    objectOneName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectOneName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 1:
                 {
-                    objectTwoName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectTwoName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 2:
                 {
-                    objectThreeName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectThreeName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 default:
@@ -397,7 +397,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     //random items "on" various furnitures
     private string GetAnimalObjects()
     {
-        string[] tempFoodAmounts = new string[17];
+        string[] items = new string[17];
         string objectOneName = string.Empty;
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
@@ -406,27 +406,27 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
-            tempFoodAmounts[9] = "A Mug" + GetAnimalContainerLiquids();
-            tempFoodAmounts[10] = "A Cup" + GetAnimalContainerLiquids();
-            tempFoodAmounts[11] = "A Plate";
-            tempFoodAmounts[12] = "A Candle";
-            tempFoodAmounts[15] = "A Bottle" + GetAnimalContainerLiquids();
-            tempFoodAmounts[16] = "A Key";
+            items[9] = "A Mug" + GetAnimalContainerLiquids();
+            items[10] = "A Cup" + GetAnimalContainerLiquids();
+            items[11] = "A Plate";
+            items[12] = "A Candle";
+            items[15] = "A Bottle" + GetAnimalContainerLiquids();
+            items[16] = "A Key";
             switch (x)
             {
                 case 0:
                 {
-                    objectOneName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectOneName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 1:
                 {
-                    objectTwoName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectTwoName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 2:
                 {
-                    objectThreeName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectThreeName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 default:
@@ -548,7 +548,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     //random items "on" various furnitures
     private string GetStudyObjects()
     {
-        string[] tempFoodAmounts = new string[17];
+        string[] items = new string[17];
         string objectOneName = string.Empty;
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
@@ -557,27 +557,27 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
-            tempFoodAmounts[9] = "A Mug" + GetStudyContainerLiquids();
-            tempFoodAmounts[10] = "A Cup" + GetStudyContainerLiquids();
-            tempFoodAmounts[11] = "A Plate";
-            tempFoodAmounts[12] = "A Candle";
-            tempFoodAmounts[15] = "A Bottle" + GetStudyContainerLiquids();
-            tempFoodAmounts[16] = "A Key";
+            items[9] = "A Mug" + GetStudyContainerLiquids();
+            items[10] = "A Cup" + GetStudyContainerLiquids();
+            items[11] = "A Plate";
+            items[12] = "A Candle";
+            items[15] = "A Bottle" + GetStudyContainerLiquids();
+            items[16] = "A Key";
             switch (x)
             {
                 case 0:
                 {
-                    objectOneName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectOneName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 1:
                 {
-                    objectTwoName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectTwoName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 2:
                 {
-                    objectThreeName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectThreeName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 default:
@@ -678,7 +678,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager
     //random items "on" various furnitures
     private string GetCryptObjects()
     {
-        string[] tempFoodAmounts = new string[17];
+        string[] items = new string[17];
         string objectOneName = string.Empty;
         string objectTwoName = string.Empty;
         string objectThreeName = string.Empty;
@@ -687,27 +687,27 @@ public partial class StructureManager : MonoBehaviour, IGameManager
         for (int x = 0; x < placesToFill; x++)
         {
             //Ignore 0 - because this is the 'Nothing' option
-            tempFoodAmounts[9] = "A Mug" + GetCryptContainerLiquids();
-            tempFoodAmounts[10] = "A Cup" + GetCryptContainerLiquids();
-            tempFoodAmounts[11] = "A Plate";
-            tempFoodAmounts[12] = "A Candle";
-            tempFoodAmounts[15] = "A Bottle" + GetCryptContainerLiquids();
-            tempFoodAmounts[16] = "A Key";
+            items[9] = "A Mug" + GetCryptContainerLiquids();
+            items[10] = "A Cup" + GetCryptContainerLiquids();
+            items[11] = "A Plate";
+            items[12] = "A Candle";
+            items[15] = "A Bottle" + GetCryptContainerLiquids();
+            items[16] = "A Key";
             switch (x)
             {
                 case 0:
                 {
-                    objectOneName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectOneName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 1:
                 {
-                    objectTwoName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectTwoName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 case 2:
                 {
-                    objectThreeName = tempFoodAmounts[UnityEngine.Random.Range(0, tempFoodAmounts.Length)];
+                    objectThreeName = items[UnityEngine.Random.Range(0, items.Length)];
                     break;
                 }
                 default:
