@@ -89,7 +89,7 @@ private string GetPlanarPortalChamber (int chamberSize)
 {
 // There are 12 destination planes. Each junction entry draws its own plane, so the three inactive
 // junctions and the active one can each name a different plane.
-string[] planarCharacteristics = new string[] {"Mechanus","Abyss","Elemental Plane of Air","Elemental Plane of Water","Elemental Plane of Earth","Elemental Plane of Fire","Astral","Feywild","Hades","Hell","Limbo","Shadowfell"};
+string[] planes = new string[] {"Mechanus","Abyss","Elemental Plane of Air","Elemental Plane of Water","Elemental Plane of Earth","Elemental Plane of Fire","Astral","Feywild","Hades","Hell","Limbo","Shadowfell"};
 // The order of entries matters. The code below overwrites indices 186 and 187 by position, and
 // those two slots are the null entries placed just after the four Study entries. If entries are
 // inserted or removed before them, the overwrite lands on some other room and the nulls stay in
@@ -265,10 +265,10 @@ string[] chamberTemplate = new string[] {
     "Pen for holding captives that emerge from the portal"+GetAnimalFurniture(chamberSize),
     "Pen for holding or creatures that emerge from the portal"+GetAnimalFurniture(chamberSize),
     "Prison for holding creatures that emerge from the portal"+GetMilitaryFurniture(chamberSize),
-    "Inactive Planar Junction to "+planarCharacteristics[Random.Range(0,planarCharacteristics.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
-    "Inactive Planar Junction to "+planarCharacteristics[Random.Range(0,planarCharacteristics.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
-    "Inactive Planar Junction to "+planarCharacteristics[Random.Range(0,planarCharacteristics.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
-    "Active Planar Junction to "+planarCharacteristics[Random.Range(0,planarCharacteristics.Length)]+GetArcaneFurniture(chamberSize),
+    "Inactive Planar Junction to "+planes[Random.Range(0,planes.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
+    "Inactive Planar Junction to "+planes[Random.Range(0,planes.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
+    "Inactive Planar Junction to "+planes[Random.Range(0,planes.Length)]+", where the gate once stood"+GetArcaneFurniture(chamberSize),
+    "Active Planar Junction to "+planes[Random.Range(0,planes.Length)]+GetArcaneFurniture(chamberSize),
     "Storage"+GetStorageFurniture(chamberSize),
     "Storage"+GetStorageFurniture(chamberSize),
     "Storage"+GetStorageFurniture(chamberSize),
