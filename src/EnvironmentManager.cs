@@ -214,7 +214,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         int wind = Random.Range(0, 20) + 1;
 
-        int passesOut = Random.Range(0, 20) + 1;
+        int swingRoll = Random.Range(0, 20) + 1;
 
         int passHour = Random.Range(0, 24);
 
@@ -222,15 +222,15 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
         // generated around freezing.
         int temp = 0;
 
-        int rando = Random.Range(0, 100) + 1;
+        int lightningRoll = Random.Range(0, 100) + 1;
 
         string lightning = " ";
 
-        // rando is a single d100 shared by all climates. Lightning appears on 90-100 in Cold
-        // (11%), 75-100 in Temperate (26%) and 34-100 in Warm (67%).
+        // lightningRoll is a single d100 shared by all climates. Lightning appears on 90-100 in
+        // Cold (11%), 75-100 in Temperate (26%) and 34-100 in Warm (67%).
         if (selectedClimate.Equals("Cold"))
         {
-            if (rando >= 90)
+            if (lightningRoll >= 90)
             {
                 lightning = " with Lightning ";
             }
@@ -248,7 +248,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         if (selectedClimate.Equals("Temperate"))
         {
-            if (rando >= 75)
+            if (lightningRoll >= 75)
             {
                 lightning = " with Lightning ";
             }
@@ -266,7 +266,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         if (selectedClimate.Equals("Warm"))
         {
-            if (rando >= 34)
+            if (lightningRoll >= 34)
             {
                 lightning = " with Lightning ";
             }
@@ -297,10 +297,10 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
 
         bool mistOrFog = false;
 
-        // passesOut is a d20 that sets the day's swing. A roll of 1-14 (70%) gives only small
+        // swingRoll is a d20 that sets the day's swing. A roll of 1-14 (70%) gives only small
         // jitter. 15-17 (15%) is a cold spell that also enables mist or fog. 18-20 (15%) is a warm
         // spell.
-        if (passesOut <= 14)
+        if (swingRoll <= 14)
         {
             if (selectedTerrain.Equals("Underground")){ temp += Random.Range(0, 3) - 1; }else {
                 // Random.Range(0, 10) - 5 gives -5..+4, so the jitter is slightly biased downward.
@@ -308,7 +308,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
                 temp += Random.Range(0, 10) - 5; }
         }
 
-        if (passesOut >= 15 && passesOut <= 17) 
+        if (swingRoll >= 15 && swingRoll <= 17) 
         {
             if (selectedTerrain.Equals("Underground")){ temp += Random.Range(0, 3) - 1; temp -= Random.Range(0, 11) + 1; }else {
                 // The cold spell drops temperature by 10..39 degrees on the surface, or by 1..11
@@ -318,7 +318,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
             mistOrFog = true;
         }
 
-        if (passesOut >= 18)
+        if (swingRoll >= 18)
         {
             if (selectedTerrain.Equals("Underground")){ temp += Random.Range(0, 3) - 1; temp += Random.Range(0, 11) + 1; }else {
                 // The warm spell mirrors the cold one: it adds 10..39 degrees on the surface and
@@ -492,20 +492,20 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
                     if (selectedTerrain.Equals("Underground")){ hours[i] = hours[i] + ", Normal Humidity"; }else { hours[i] = hours[i] + ", Clear Skies";}
                 }
             }
-            string newString;
+            string skyText;
             // The first matching condition wins, so Duststorm and Drift Snow take priority over
             // fog and mist. Fog, Mist and Diamond Dust all need the cold-spell flag set by the
             // 15-17 temperature roll.
-            if (selectedTerrain.Equals("Desert") && windStrength.Equals("Strong")){ newString = ", Duststorm"; }else
-            if (selectedTerrain.Equals("Arctic") && windStrength.Equals("Strong") && selectedClimate.Equals("Cold")){ newString = ", Drift Snow"; }else
-            if ((selectedTerrain.Equals("Coastal") || selectedTerrain.Equals("Underwater")) && baseTemp > 32 && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ newString = ", Fog"; }else
-            if (selectedTerrain.Equals("Mountains") && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ newString = ", Mist"; }else
-            if ((selectedTerrain.Equals("Coastal") || selectedTerrain.Equals("Underwater")) && baseTemp <= 32 && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ newString = ", Diamond Dust"; }else
-            if (selectedTerrain.Equals("Underground")){ newString = ", Dry (Humidity: "; } else { newString = ", Cloudy Skies"; }
+            if (selectedTerrain.Equals("Desert") && windStrength.Equals("Strong")){ skyText = ", Duststorm"; }else
+            if (selectedTerrain.Equals("Arctic") && windStrength.Equals("Strong") && selectedClimate.Equals("Cold")){ skyText = ", Drift Snow"; }else
+            if ((selectedTerrain.Equals("Coastal") || selectedTerrain.Equals("Underwater")) && baseTemp > 32 && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ skyText = ", Fog"; }else
+            if (selectedTerrain.Equals("Mountains") && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ skyText = ", Mist"; }else
+            if ((selectedTerrain.Equals("Coastal") || selectedTerrain.Equals("Underwater")) && baseTemp <= 32 && mistOrFog && (selectedClimate.Equals("Temperate") || selectedClimate.Equals("Warm"))){ skyText = ", Diamond Dust"; }else
+            if (selectedTerrain.Equals("Underground")){ skyText = ", Dry (Humidity: "; } else { skyText = ", Cloudy Skies"; }
             for (i = passHour; i < passHoursLength; i++)
             {
                 // Underground gets a dry humidity reading of 20-30% instead of cloud cover.
-                if (selectedTerrain.Equals("Underground")){ hours[i] = hours[i] + newString + (20 + Random.Range(0, 11)) + "%)"; } else { hours[i] = hours[i] + newString; }
+                if (selectedTerrain.Equals("Underground")){ hours[i] = hours[i] + skyText + (20 + Random.Range(0, 11)) + "%)"; } else { hours[i] = hours[i] + skyText; }
             }
             int cloudsStop = i;
             if (i != 24){
