@@ -794,12 +794,12 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
     /// An unrecognised terrain returns an empty string, which leaves both food headings blank. The
     /// list of plane terrains here must match the encounter list in GenerateEnvironment.
     /// </summary>
-    public string edibleStuff(string tempTerrain)
+    public string edibleStuff(string terrain)
     {
 
         string edibleString = string.Empty;
         
-        switch (tempTerrain)
+        switch (terrain)
         {
             case "Forest":
                 // Plants are listed as up to three items and game meat as up to two.
@@ -913,7 +913,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
     /// handles at most three items, and a count larger than three yields an empty string when
     /// rolled above 3.
     /// </summary>
-    public string randomArraySelector(string[] tempArray, int numOfItems)
+    public string randomArraySelector(string[] choices, int numOfItems)
     {
         string editedPhrase = string.Empty;
 
@@ -922,27 +922,27 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
         // items.
         numOfItems = Random.Range(1, numOfItems + 1);
 
-        int num1 = Random.Range(0, tempArray.Length);
-        int num2 = Random.Range(0, tempArray.Length);
-        int num3 = Random.Range(0, tempArray.Length);
+        int firstPick = Random.Range(0, choices.Length);
+        int secondPick = Random.Range(0, choices.Length);
+        int thirdPick = Random.Range(0, choices.Length);
 
         // Duplicates are re-rolled once only, with no loop. This makes a repeated item in the list
         // less likely but does not rule it out.
-        if (num1 == num2) { num2 = Random.Range(0, tempArray.Length); }
-        if (num3 == num1 || num3 == num2) { num3 = Random.Range(0, tempArray.Length); }
+        if (firstPick == secondPick) { secondPick = Random.Range(0, choices.Length); }
+        if (thirdPick == firstPick || thirdPick == secondPick) { thirdPick = Random.Range(0, choices.Length); }
 
         switch (numOfItems)
         {
-            // The single-item case draws a fresh index rather than using num1. The three
+            // The single-item case draws a fresh index rather than using firstPick. The three
             // pre-rolled indices only matter for the two- and three-item phrasings.
             case 1:
-                editedPhrase = tempArray[Random.Range(0, tempArray.Length)];
+                editedPhrase = choices[Random.Range(0, choices.Length)];
                 break;
             case 2:
-                editedPhrase = tempArray[num1] + " and " + tempArray[num2];
+                editedPhrase = choices[firstPick] + " and " + choices[secondPick];
                 break;
             case 3:
-                editedPhrase = tempArray[num1] + ", " + tempArray[num2] + ", and " + tempArray[num3];
+                editedPhrase = choices[firstPick] + ", " + choices[secondPick] + ", and " + choices[thirdPick];
                 break;
 
         }
