@@ -781,8 +781,7 @@ public class EnvironmentManager : MonoBehaviour, IGameManager
             celsius -= 32;
             celsius /= 1.8f;
 
-            tempToConvert = Mathf.RoundToInt(celsius);
-            return tempToConvert;
+            return Mathf.RoundToInt(celsius);
         }
         else
         {
