@@ -91,7 +91,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             "aunt", "cousin", "maid", "footman", "chef", "bodyguard", "gardener", "butler", "page", "stablehand", "valet"
         };
 
-        // This is drawn once and reused by dangerEvent2, dangerEvent4 and the Delivery and Event
+        // This is drawn once and reused by dangerEvent2, deliveryEvent and the Delivery and Event
         // sentences. That keeps one person consistent through a single quest.
         string target = targets2[Random.Range(0, targets2.Length)];
 
@@ -217,22 +217,22 @@ public class QuestManager : MonoBehaviour, IGameManager
                                                                               " ");
         }
 
-        string good2;
+        string contraband;
 
-        // This is an independent 50/50 pick of the contraband used in the smuggling phrases. good2
-        // is built before dangerEvent4 and dangerEvent5 because those arrays read it when they are
+        // This is an independent 50/50 pick of the contraband used in the smuggling phrases. It is
+        // built before deliveryEvent and deliveryEvent2 because those arrays read it when they are
         // initialised.
         if (Random.Range(0, 2) == 0)
         {
-            good2 = goods[Random.Range(0, goods.Length)].Replace("_", " illegal ");
+            contraband = goods[Random.Range(0, goods.Length)].Replace("_", " illegal ");
             // After the adjective goes in, every item reads "a illegal ...". This turns it into
             // "an illegal ...", e.g. " a_ring" becomes " an illegal ring".
-            good2 = good2.Replace("a i", "an i");
+            contraband = contraband.Replace("a i", "an i");
         }
         else
         {
-            good2 = earlyGoods[Random.Range(0, earlyGoods.Length)].Replace("_", " illegal ");
-            good2 = good2.Replace("a i", "an i");
+            contraband = earlyGoods[Random.Range(0, earlyGoods.Length)].Replace("_", " illegal ");
+            contraband = contraband.Replace("a i", "an i");
         }
 
         string[] location =
@@ -268,7 +268,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             "in the lake", "under some rocks in the stream", "in the tundra", "in a glacier"
         };
 
-        string[] location5 =
+        string[] whereaboutsClue =
         {
             "Last I heard they were in ", "Their clothes indicated they were from ", "They spoke like they were from ",
             "They dropped a token that indicated they were from "
@@ -316,27 +316,27 @@ public class QuestManager : MonoBehaviour, IGameManager
         };
 
         // Each entry ends so that " " + target can follow; "escort" takes target as the one escorted.
-        string[] dangerEvent4 =
+        string[] deliveryEvent =
         {
             "deliver this letter to", "deliver this parcel to", "deliver this package to", "deliver this crate to",
             "deliver this medicine to", "deliver this treaty to",
             "escort a merchant to", "escort a dignitary to", "escort an art piece to",
             "protect " + target + " from a probable assassination, escort " + target + " to",
-            "smuggle " + good2 + " out of the city and take it to", "smuggle " + good2 + " into the city, you can get it from",
+            "smuggle " + contraband + " out of the city and take it to", "smuggle " + contraband + " into the city, you can get it from",
             "smuggle " + target + " out of the city and take " + target + " to", "smuggle " + target + " into the city, you can find " + target + " with", "escort", "escort valuables to"
         };
 
-        string[] dangerEvent5 =
+        string[] deliveryEvent2 =
         {
             "bring a letter to me from", "bring a parcel to me from", "bring a package to me from",
             "bring a crate to me from", "bring medicine to me from", "bring a treaty to me from",
             "escort a merchant to me from", "escort a dignitary to me from", "escort an art piece to me from",
-            "protect me from a probable assassination, escort me to", "smuggle " + good2 +
-            " out of the city for me and take it to", "smuggle " + good2 + " into of the city for me from", "smuggle me out of the city and take me to",
+            "protect me from a probable assassination, escort me to", "smuggle " + contraband +
+            " out of the city for me and take it to", "smuggle " + contraband + " into of the city for me from", "smuggle me out of the city and take me to",
             "escort my valuables to me from"
         };
 
-        string[] needEvent3 =
+        string[] planEvent =
         {
             "steal a valuable piece of art. It is", "steal some valuable gems. They are", "assassinate my rival who is",
             "incite a rebellion against the government",
@@ -377,7 +377,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             {
                 finalEvent = disasterEvent2[Random.Range(0, disasterEvent2.Length)] + " and I want you to " +
                              resolution[Random.Range(0, resolution.Length)] + ". " +
-                             location5[Random.Range(0, location5.Length)] + location3[Random.Range(0, location3.Length)] + " " +
+                             whereaboutsClue[Random.Range(0, whereaboutsClue.Length)] + location3[Random.Range(0, location3.Length)] + " " +
                              location4[Random.Range(0, location4.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
             }
@@ -388,7 +388,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                 finalEvent = targets1[Random.Range(0, targets1.Length)] + " " +
                              disasterEvent[Random.Range(0, disasterEvent.Length)] +
                              " and I want you to " + resolution[Random.Range(0, resolution.Length)] + ". " +
-                             location5[Random.Range(0, location5.Length)] + location3[Random.Range(0, location3.Length)] + " " +
+                             whereaboutsClue[Random.Range(0, whereaboutsClue.Length)] + location3[Random.Range(0, location3.Length)] + " " +
                              location4[Random.Range(0, location4.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
             }
@@ -418,7 +418,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             if (Random.Range(0, 100) + 1 <= 60)
             {
                 // target fills the place where the item or person is picked up from.
-                finalEvent = "I need you to " + dangerEvent5[Random.Range(0, dangerEvent5.Length)] + " " + target +
+                finalEvent = "I need you to " + deliveryEvent2[Random.Range(0, deliveryEvent2.Length)] + " " + target +
                              " located " + location[Random.Range(0, location.Length)] + " that is " +
                              location2[Random.Range(0, location2.Length)] + ". You will receive your reward upon arrival.";
             }
@@ -426,7 +426,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             {
                 // target is the recipient and also the one who pays, so the reward sentence
                 // repeats the same target.
-                finalEvent = "I need you to " + dangerEvent4[Random.Range(0, dangerEvent4.Length)] + " " + target +
+                finalEvent = "I need you to " + deliveryEvent[Random.Range(0, deliveryEvent.Length)] + " " + target +
                              " located " + location[Random.Range(0, location.Length)] + " that is " +
                              location2[Random.Range(0, location2.Length)] + ". You will receive your reward from " +
                              target + " upon arrival.";
@@ -449,7 +449,7 @@ public class QuestManager : MonoBehaviour, IGameManager
         {
             if (Random.Range(0, 100) + 1 <= 60)
             {
-                finalEvent = "I have a plan for you to " + needEvent3[Random.Range(0, needEvent3.Length)] + " located " +
+                finalEvent = "I have a plan for you to " + planEvent[Random.Range(0, planEvent.Length)] + " located " +
                              location[Random.Range(0, location.Length)] + " that is " +
                              location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
@@ -457,7 +457,7 @@ public class QuestManager : MonoBehaviour, IGameManager
             else
             {
                 finalEvent = targets2[Random.Range(0, targets2.Length)] + " has a plan to " +
-                             needEvent3[Random.Range(0, needEvent3.Length)] + " located " +
+                             planEvent[Random.Range(0, planEvent.Length)] + " located " +
                              location[Random.Range(0, location.Length)] + " that is " +
                              location2[Random.Range(0, location2.Length)] + ". Return to me when the deed is done" +
                              reward2[Random.Range(0, reward2.Length)];
