@@ -355,21 +355,21 @@ public class QuestManager : MonoBehaviour, IGameManager
             "reveal an enemy nation's spy", "kill an enemy nation's spy", "capture an enemy nation's spy"
         };
 
-        int number;
+        int questRoll;
 
         // When a specific type is requested, 9 is used because it matches none of the numeric
         // cases 0 to 4. The branches below are then selected only by the questType string.
         if ("Random".Equals(questType))
         {
             // Gives 0 to 4 inclusive, one value for each quest kind.
-            number = Random.Range(0, 5);
+            questRoll = Random.Range(0, 5);
         }
         else
         {
-            number = 9;
+            questRoll = 9;
         }
 
-        if (number == 0 || "Wronged".Equals(questType))
+        if (questRoll == 0 || "Wronged".Equals(questType))
         {
             // Random.Range(0, 100) + 1 gives 1 to 100, so this is a 60% chance of the first-person
             // variant and 40% of the third-person one. The other quest kinds use the same split.
@@ -393,7 +393,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                              reward2[Random.Range(0, reward2.Length)];
             }
         }
-        else if (number == 1 || "Collect".Equals(questType))
+        else if (questRoll == 1 || "Collect".Equals(questType))
         {
             if (Random.Range(0, 100) + 1 <= 60)
             {
@@ -413,7 +413,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                              reward[Random.Range(0, reward.Length)];
             }
         }
-        else if (number == 2 || "Delivery".Equals(questType))
+        else if (questRoll == 2 || "Delivery".Equals(questType))
         {
             if (Random.Range(0, 100) + 1 <= 60)
             {
@@ -432,7 +432,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                              target + " upon arrival.";
             }
         }
-        else if (number == 3 || "Event".Equals(questType))
+        else if (questRoll == 3 || "Event".Equals(questType))
         {
             if (Random.Range(0, 100) + 1 <= 60)
             {
@@ -445,7 +445,7 @@ public class QuestManager : MonoBehaviour, IGameManager
                              "! Please help " + target + " and I will reward you if you do. Hurry!";
             }
         }
-        else if (number == 4 || "Plan".Equals(questType))
+        else if (questRoll == 4 || "Plan".Equals(questType))
         {
             if (Random.Range(0, 100) + 1 <= 60)
             {
@@ -466,7 +466,7 @@ public class QuestManager : MonoBehaviour, IGameManager
 
         // This test has to match the Event branch condition above. Event quests start with "Help!"
         // instead of the "<name> says " prefix.
-        if (number == 3 || "Event".Equals(questType))
+        if (questRoll == 3 || "Event".Equals(questType))
         {
             // The two tabs indent the first line of the quest text.
             finalEvent = "\t\t" + finalEvent;
