@@ -323,7 +323,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// more likely, e.g. 20 x 30 ft. has 3 of 30. roomSize sets the base furniture count, from 1 to
 	/// 12.
 	/// </summary>
-	public string getRoom(){ //step 2 of single room
+	public string getRoom(){
 		string[] roomSquare = new string[30];
 		int[] roomSize = new int[30];
 		// Uses the array length, so entries must fill all 30 slots. An unset slot would be null.
@@ -429,7 +429,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// All ten bed strings are built before one is chosen, so getLivingQuartersObjects runs nine
 	/// times on every call. Each of those runs generates characters for author names.
 	/// </summary>
-	public string getLivingQuartersBeds(){ //step 3 of single room
+	public string getLivingQuartersBeds(){
 		string[] beds = new string[] {
 			"a bed" + getLivingQuartersObjects(),
 			"a hammock",
@@ -450,7 +450,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// Takes the room's size value and returns a list of at least one furniture piece, joined with
 	/// commas and ending in "and ... .".
 	/// </summary>
-	public string getLivingQuartersFurniture(int chamberSize){ //step 4 of single room
+	public string getLivingQuartersFurniture(int chamberSize){
 		// Adds 0 to size-1 extra, giving size to 2·size-1 pieces. A size of 4 yields 4 to 7, and a
 		// size of 1 always yields 1.
 		chamberSize = chamberSize + UnityEngine.Random.Range(0,chamberSize);
@@ -473,7 +473,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// Returns a lowercase fill phrase such as " full of rats", with its leading space included, to
 	/// append after a container name.
 	/// </summary>
-	public string getLivingQuartersContainerObjects(){ //step 7 of single room
+	public string getLivingQuartersContainerObjects(){
 		string[] containerAmount = new string[] { " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
 		// Repeated entries ("blankets", "Writing Supplies") are twice as likely to be picked.
 		string[] containerItems = new string[] { "books", "candles", "blankets", "quilts", "blankets", "pillows", "Cushions", "Painting Supplies", "Sewing Supplies", "Dried Flowers", "Paper", "Parchment", "Writing Supplies", "Writing Supplies", "Scrolls", "Linens", "Silks", "Wool", "Quilting Supplies", "tools", "sawdust", "dust", "desiccated fruit", "incense", "marbles", "rocks", "feathers", "straw", "nails", "coal", "chopped wood", "chamber pots", "mice", "roaches", "rats" };
@@ -484,7 +484,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// Gives 0 to 3 items. With 0 the result is empty, so the caller's noun stands alone. Both
 	/// getNPCName calls in the list run every time, even when no item is shown.
 	/// </summary>
-	public string getLivingQuartersObjects(){ //step 6 in single room map
+	public string getLivingQuartersObjects(){
 		int itemAmount = UnityEngine.Random.Range(0, 4);
 		string[] items = new string[] {  "a book on fashion by " + getNPCName(), "a map", "an ink pot", "a quill", "a piece of parchment", "a piece of paper", "a quilt", "a blanket", "a mug" + getLivingQuartersContainerLiquids(), "a cup" + getLivingQuartersContainerLiquids(), "a plate", "a candle", "a lantern"
 		, "paint", "thread", "needle", "cross stitch frame", "yarn", "a bottle" + getLivingQuartersContainerLiquids()
@@ -510,7 +510,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 	/// Returns a lowercase phrase with a leading space. A firkin entry relies on this, since its
 	/// text ends in "of " already and becomes "of  full of water" with a doubled space.
 	/// </summary>
-	public string getLivingQuartersContainerLiquids(){ //step 8 or 8a in single room generation
+	public string getLivingQuartersContainerLiquids(){
 		string[] containerAmount = new string[] { " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
 		// Water fills 11 of 23 slots, so it is picked about 48% of the time.
 		string[] containerLiquids = new string[] { "Water","Water","Water","Water","Water","Water","Water","Water","Water","Water","Water","Beer","Liquor","Ink","Lantern Oil",
