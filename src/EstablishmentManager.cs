@@ -108,7 +108,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		string tavernQualityOfFood = string.Empty;
 		string tavernQualityOfLodgings = string.Empty;
 		string tavernPatronRace = string.Empty;
-		string patronNPCList=string.Empty;
+		string bouncerList=string.Empty;
 		int barmaidListQuantity;
 		// Range is max-exclusive for ints, so this gives 1 to 500. The roll picks the patrons'
 		// social class below, not their number.
@@ -118,33 +118,33 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		// below, so both places must change together.
 		string tavernPatrons = quantityOfPatrons[(UnityEngine.Random.Range(0, quantityOfPatrons.Length))];
 
-		int quantityOfLivingQuartersBounceNumber = 0;
+		int bouncerCount = 0;
 		// Gives 1 to 100, used as a percentile roll.
 		int randomDiceRoll = UnityEngine.Random.Range(1, 101);
 
 		// set roll so there is a 40% chance for no bouncers, down to a 10% chance for 4 bouncers
 		if(randomDiceRoll <= 40)
-			{ quantityOfLivingQuartersBounceNumber = 0; }
+			{ bouncerCount = 0; }
 		else if(randomDiceRoll > 40 && randomDiceRoll <= 70)
-			{ quantityOfLivingQuartersBounceNumber = 1; }
+			{ bouncerCount = 1; }
 		else if(randomDiceRoll > 70 && randomDiceRoll <= 80)
-			{ quantityOfLivingQuartersBounceNumber = 2; }
+			{ bouncerCount = 2; }
 		else if(randomDiceRoll > 80 && randomDiceRoll <= 90)
-			{ quantityOfLivingQuartersBounceNumber = 3; }
+			{ bouncerCount = 3; }
 		else if(randomDiceRoll > 90 && randomDiceRoll <= 100)
-			{ quantityOfLivingQuartersBounceNumber = 4; }
+			{ bouncerCount = 4; }
 
 		// Bouncers are generated first. Each one's text is read before the next GenerateNPC call
 		// replaces it.
-		if(quantityOfLivingQuartersBounceNumber > 0)
+		if(bouncerCount > 0)
 		{
         	// The numbering starts at 1 because it appears in the "Bouncer #n" label.
-        	for(int patrons = 1; patrons <= quantityOfLivingQuartersBounceNumber; patrons ++)
+        	for(int bouncerNumber = 1; bouncerNumber <= bouncerCount; bouncerNumber ++)
 			{
 				// Bouncers follow the race and gender choices passed in, unlike barmaids, which
 				// use fixed values.
 				Managers.NPC.GenerateNPC(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Bouncer", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), typeRaceNPC, typeGenderNPC);
-				patronNPCList = patronNPCList + "\n\n<color=black><b>Bouncer #" + patrons + ":</b></color> " + Managers.NPC.GetNPC();
+				bouncerList = bouncerList + "\n\n<color=black><b>Bouncer #" + bouncerNumber + ":</b></color> " + Managers.NPC.GetNPC();
 			}
 		}
 		
@@ -222,12 +222,12 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		// added barmaids at random
 		if(barmaidListQuantity > 0)
 		{
-        	for(int patrons = 1; patrons < (barmaidListQuantity+1); patrons ++)
+        	for(int barmaidNumber = 1; barmaidNumber < (barmaidListQuantity+1); barmaidNumber ++)
 			{
 				// Barmaids always use "Clean" with random race and female gender, whatever was
 				// passed in.
 				Managers.NPC.GenerateNPC(Managers.Player.GetPantheon(Managers.Player.GetActiveWorld()), "Clean", Managers.Player.GetSetting(Managers.Player.GetActiveWorld()), "Random", "Female");
-				tavernBarmaidList = tavernBarmaidList + "\n\n<color=black><b>Barmaid #" + patrons + ":</b></color> " + Managers.NPC.GetNPC() + "\nQuality of the Service: " + tavernBarmaidService[(UnityEngine.Random.Range(0, tavernBarmaidService.Length))];
+				tavernBarmaidList = tavernBarmaidList + "\n\n<color=black><b>Barmaid #" + barmaidNumber + ":</b></color> " + Managers.NPC.GetNPC() + "\nQuality of the Service: " + tavernBarmaidService[(UnityEngine.Random.Range(0, tavernBarmaidService.Length))];
 			}
 		}
 		else
@@ -313,7 +313,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		lodgingDescription = tavernQualityOfLodgings;
 		barkeepDescription = "\n\n<color=black><b>Barkeep:</b></color> " + barkeepName + "\n\n<color=black><b>Barkeep's Bias:</b></color> " + barkeepBiasDegree + tavernBiasPhrase + tavernBias + tavernStatus;
 		barmaidDescription =  tavernBarmaidList;
-		securityDescription = patronNPCList;
+		securityDescription = bouncerList;
 		// The section order here is the order shown to the user. Empty sections add nothing.
 		establishmentDisplay = establishmentDescription+drinksDescription+foodDescription+lodgingDescription+barkeepDescription+barmaidDescription+securityDescription;
 		}
