@@ -112,7 +112,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		int barmaidListQuantity;
 		// Range is max-exclusive for ints, so this gives 1 to 500. The roll picks the patrons'
 		// social class below, not their number.
-		int quantityOfPatronsRoll = UnityEngine.Random.Range (1, 501);
+		int socialClassRoll = UnityEngine.Random.Range (1, 501);
 		string tavernPatronSocialClass = string.Empty;
 		// This is the crowd-size phrase. The exact text " is empty of patrons" is also checked
 		// below, so both places must change together.
@@ -237,21 +237,21 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		}
 
 		// this also controls the rarity of the difference types of people
-		if(quantityOfPatronsRoll == 500)
+		if(socialClassRoll == 500)
 		{ tavernPatronSocialClass = "Nobles"; }
 		// These checks run in descending order, and each later match overwrites the earlier one.
 		// That is why the thresholds must stay descending. On 1 to 500 the odds are: Nobles 1,
 		// Knights 6 (494–499), Socmen 84 (410–493), Freemen 200 (210–409), Serfs 164 (46–209),
 		// Slaves 45 (1–45).
-		if(quantityOfPatronsRoll <= 499)
+		if(socialClassRoll <= 499)
 		{ tavernPatronSocialClass = "Knights"; }
-		if(quantityOfPatronsRoll <= 493)
+		if(socialClassRoll <= 493)
 		{ tavernPatronSocialClass = "Socmen (Land Owners)"; }
-		if(quantityOfPatronsRoll <= 409)
+		if(socialClassRoll <= 409)
 		{ tavernPatronSocialClass = "Freemen"; }
-		if(quantityOfPatronsRoll <= 209)
+		if(socialClassRoll <= 209)
 		{ tavernPatronSocialClass = "Serfs"; }
-		if(quantityOfPatronsRoll <= 45)
+		if(socialClassRoll <= 45)
 		{ tavernPatronSocialClass = "Slaves"; }
 
 		tavernPatronRace = raceStandardNPC[(UnityEngine.Random.Range(0, raceStandardNPC.Length))];
@@ -301,7 +301,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		
 		
 		//finalize
-		string tavernStatus = "\n\n<color=black><b>Barkeep's Info:</b></color> " + barkeepInfoType[(UnityEngine.Random.Range(0, barkeepInfoType.Length))] + " of the " + barkeepInfoLocation[(UnityEngine.Random.Range(0, barkeepInfoLocation.Length))];
+		string barkeepInfo = "\n\n<color=black><b>Barkeep's Info:</b></color> " + barkeepInfoType[(UnityEngine.Random.Range(0, barkeepInfoType.Length))] + " of the " + barkeepInfoLocation[(UnityEngine.Random.Range(0, barkeepInfoLocation.Length))];
 
 
 		// The condition is rolled twice, once for the outside and once for the interior, so the
@@ -311,7 +311,7 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		drinksDescription = tavernQualityOfDrinks;
 		foodDescription = tavernQualityOfFood;
 		lodgingDescription = tavernQualityOfLodgings;
-		barkeepDescription = "\n\n<color=black><b>Barkeep:</b></color> " + barkeepName + "\n\n<color=black><b>Barkeep's Bias:</b></color> " + barkeepBiasDegree + tavernBiasPhrase + tavernBias + tavernStatus;
+		barkeepDescription = "\n\n<color=black><b>Barkeep:</b></color> " + barkeepName + "\n\n<color=black><b>Barkeep's Bias:</b></color> " + barkeepBiasDegree + tavernBiasPhrase + tavernBias + barkeepInfo;
 		barmaidDescription =  tavernBarmaidList;
 		securityDescription = bouncerList;
 		// The section order here is the order shown to the user. Empty sections add nothing.
