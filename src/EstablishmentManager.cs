@@ -276,8 +276,8 @@ public class EstablishmentManager : MonoBehaviour, IGameManager {
 		else
 		{
 		// The bias type and degree are rolled separately, so any degree can pair with any type.
-		tavernBias = ""+tavernBiasType[(UnityEngine.Random.Range(0, tavernBiasType.Length))];
-		barkeepBiasDegree = ""+tavernDegreeOfBias[(UnityEngine.Random.Range(0, tavernDegreeOfBias.Length))];
+		tavernBias = tavernBiasType[(UnityEngine.Random.Range(0, tavernBiasType.Length))];
+		barkeepBiasDegree = tavernDegreeOfBias[(UnityEngine.Random.Range(0, tavernDegreeOfBias.Length))];
 		}
 		
 		// Gives 0 to 3. Picks are independent, so the same activity can repeat. With 2 the text
