@@ -253,8 +253,8 @@ public class BountyBoardManager : MonoBehaviour, IGameManager
 		//Crime
 		int bountyChanceOfCrimeTypes = UnityEngine.Random.Range(0, 100) + 1;
 
-		string tempCrime = string.Empty;
-		string tempCrime2 = string.Empty;
+		string secondCrime = string.Empty;
+		string thirdCrime = string.Empty;
 
 		//60/20/20 Weighted Odds of 1, 2, or 3 crimes committed
 		if (bountyChanceOfCrimeTypes > 40)
@@ -269,10 +269,10 @@ public class BountyBoardManager : MonoBehaviour, IGameManager
 
 			do
 			{
-				tempCrime = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
-			} while (tempCrime.Equals(bountyCrime));
+				secondCrime = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
+			} while (secondCrime.Equals(bountyCrime));
 
-			bountyCrime = bountyCrime + " and " + tempCrime;
+			bountyCrime = bountyCrime + " and " + secondCrime;
 
 		}
 		else
@@ -282,15 +282,15 @@ public class BountyBoardManager : MonoBehaviour, IGameManager
 
 			do
 			{
-				tempCrime = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
-			} while (tempCrime.Equals(bountyCrime));
+				secondCrime = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
+			} while (secondCrime.Equals(bountyCrime));
 
 			do
 			{
-				tempCrime2 = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
-			} while (tempCrime2.Equals(bountyCrime) || tempCrime2.Equals(tempCrime));
+				thirdCrime = bountyCrimeList[UnityEngine.Random.Range(0, bountyCrimeList.Length)];
+			} while (thirdCrime.Equals(bountyCrime) || thirdCrime.Equals(secondCrime));
 
-			bountyCrime = bountyCrime + ", " + tempCrime + ", and " + tempCrime2;
+			bountyCrime = bountyCrime + ", " + secondCrime + ", and " + thirdCrime;
 
 		}
 
