@@ -91,7 +91,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetWorkshopContainerObjects () {
         string[] items = new string[11];
-        string[] percent = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
+        string[] quantity = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
         items[0] = "Paints";
         items[1] = "Chisels";
         items[2] = "Paint Brushes";
@@ -105,7 +105,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[10] = "Metal Ingots";
         // There are 5 fill phrases and 11 goods, each equally likely. That gives 55 possible
         // results.
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Returns a fill phrase and a liquid, with a leading space. Water takes 11 of the 15 slots, so
@@ -116,7 +116,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         string[] items = new string[15];
         // These liquid phrases differ from the object phrases. " with a Little bit of " and "
         // Overflowing with " take the place of " Filled with a Few " and " Packed with ".
-        string[] percent = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
+        string[] quantity = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
         items[0] = "Water";
         items[1] = "Water";
         items[2] = "Water";
@@ -132,7 +132,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[12] = "Paint Thinner";
         items[13] = "Acid";
         items[14] = "Salt Water";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Describes what lies on a surface: 0 to 3 items, drawn with repeats allowed. With no items it
@@ -278,7 +278,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetReligiousContainerObjects () {
         string[] items = new string[12];
-        string[] percent = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
+        string[] quantity = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
         items[0] = "Prayer Books";
         items[1] = "Incense";
         items[2] = "Robes";
@@ -301,7 +301,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
             items[10] = "Finger Bones";
             items[11] = "Chant Books";
         }
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Water is 11 of 15 and Wine is 2 of 15. The last two slots are Holy Water in Good or Neutral
@@ -309,7 +309,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetReligiousContainerLiquids() {
         string[] items = new string[15];
-        string[] percent = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
+        string[] quantity = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
         items[0] = "Water";
         items[1] = "Water";
         items[2] = "Water";
@@ -333,7 +333,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
             items[13] = "Blood";
             items[14] = "Blood";
         }
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     
     /// <summary>
@@ -472,7 +472,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetArcaneContainerObjects() {
         string[] items = new string[8];
-        string[] percent = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
+        string[] quantity = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
         items[0] = "Scrolls";
         items[1] = "Reference Books";
         items[2] = "Beakers";
@@ -481,7 +481,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[5] = "Arcane Components";
         items[6] = "Writing Supplies";
         items[7] = "Robes";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Water fills 10 of the 16 slots, so it comes up 62.5% of the time. Each of the six other
@@ -489,7 +489,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetArcaneContainerLiquids() {
         string[] items = new string[16];
-        string[] percent = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
+        string[] quantity = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
         items[0] = "Water";
         items[1] = "Water";
         items[2] = "Water";
@@ -506,7 +506,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[13] = "Alchemist's Fire";
         items[14] = "Strange Liquid";
         items[15] = "Odorous Liquid";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Arcane surface items, 0 to 3 of them. Several entries call GetNPCName when built, and slot
@@ -647,7 +647,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetSocialContainerObjects() {
         string[] items = new string[10];
-        string[] percent = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
+        string[] quantity = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
         items[0] = "Croquet Sets";
         items[1] = "Billiard Sets";
         items[2] = "Chess Sets";
@@ -658,7 +658,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[7] = "Knitting Materials";
         items[8] = "Cross Stich Materials";
         items[9] = "Crochet Materials";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Water is 10 of 16 and Wine is 2 of 16. Fine Wine, Liquour, Tea and Coffee each come up 1
@@ -666,7 +666,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetSocialContainerLiquids() {
         string[] items = new string[16];
-        string[] percent = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
+        string[] quantity = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
         items[0] = "Water";
         items[1] = "Water";
         items[2] = "Water";
@@ -683,7 +683,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[13] = "Liquour";
         items[14] = "Tea";
         items[15] = "Coffee";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
 
     /// <summary>
@@ -816,7 +816,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
     /// </summary>
     string GetStorageContainerObjects() {
         string[] items = new string[10];
-        string[] percent = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
+        string[] quantity = new string[]{ " Filled with a Few ", " Partially Full of ", " Full of ", " Mostly Full of ", " Packed with " };
         items[0] = "Pottery";
         items[1] = "Clay Dishes";
         items[2] = "Casks";
@@ -827,14 +827,14 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[7] = "Buttlers";
         items[8] = "Amphoras";
         items[9] = "Pails";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Every slot is Water, so only the fill phrase varies. That gives 5 possible results.
     /// </summary>
     string GetStorageContainerLiquids() {
         string[] items = new string[10];
-        string[] percent = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
+        string[] quantity = new string[]{ " with a Little bit of ", " Partially Full of ", " Full of ", " Mostly Full of ", " Overflowing with " };
         items[0] = "Water";
         items[1] = "Water";
         items[2] = "Water";
@@ -845,7 +845,7 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
         items[7] = "Water";
         items[8] = "Water";
         items[9] = "Water";
-        return percent[UnityEngine.Random.Range(0, percent.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
+        return quantity[UnityEngine.Random.Range(0, quantity.Length)] + items[UnityEngine.Random.Range(0, items.Length)];
     }
     /// <summary>
     /// Storeroom surface items, 0 to 3 of them, joined in the same way as the other room types,
