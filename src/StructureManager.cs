@@ -203,23 +203,23 @@ public partial class StructureManager : MonoBehaviour, IGameManager {
                     // The array grows by one slot per unoccupied start cell, copying through a
                     // temporary. The new last slot becomes this room's entry, and its index is the
                     // room ID.
-                    string[] tempString = new string[structureRoomContents.Length + 1];
+                    string[] grownContents = new string[structureRoomContents.Length + 1];
 
                     for (int i = 0; i < structureRoomContents.Length; i++) {
                         if (structureRoomContents.Length > 0) {
-                            tempString[i] = structureRoomContents[i];
+                            grownContents[i] = structureRoomContents[i];
                         }
                     }
 
-                    structureRoomContents = new string[tempString.Length];
+                    structureRoomContents = new string[grownContents.Length];
 
                     for (int i = 0; i < structureRoomContents.Length; i++) {
-                        if (tempString.Length > 0) {
-                            structureRoomContents[i] = tempString[i];
+                        if (grownContents.Length > 0) {
+                            structureRoomContents[i] = grownContents[i];
                         }
                     }
 
-                    tempString = null;
+                    grownContents = null;
                     // The length and width passed here are the scanned values, always multiples of
                     // 5 in the range 5..80. Note the order: length is passed first, then width.
                     structureRoomContents[structureRoomContents.Length-1] = GetChamberShape(freeLength,freeWidth);
